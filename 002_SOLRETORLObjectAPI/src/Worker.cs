@@ -1,0 +1,10 @@
+namespace SOLRETOR.LObject.API
+{
+    public class Worker : BackgroundService
+    {
+        protected override async Task ExecuteAsync(CancellationToken stoppingToken)
+        {
+            await Task.Delay(2000, stoppingToken);
+        }
+    }
+}
