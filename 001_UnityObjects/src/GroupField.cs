@@ -1,0 +1,6 @@
+namespace UnityObjects
+{
+	public interface GroupField
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace UnityObjects
+{
+	public interface ValidateErrors
+	{
+		int Count { get; }
+
+		ValidateError this[int index] { get; }
+	}
+}

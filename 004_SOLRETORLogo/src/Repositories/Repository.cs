@@ -1,0 +1,75 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Reflection;
+using Dapper;
+
+namespace SOLRETOR.Logo.Repositories
+{
+    /// <summary>
+    /// Reads and writes the table named after T: LG_FFF_X is LG_{firm:000}_X, LG_FFF_PP_X and
+    /// LV_FFF_PP_X put _{period:00}_ after the firm, L_X and LG_X are used as they are.
+    /// </summary>
+    public class Repository<T> where T : class
+    {
+        private static readonly PropertyInfo[] Kolonlar = typeof(T).GetProperties()
+            .Where(p => p.CanWrite && p.Name != "LOGICALREF" && p.GetCustomAttribute<NotMappedAttribute>() == null && KolonTipi(p.PropertyType))
+            .ToArray();
+
+        protected readonly Database Database;
+        protected readonly short FirmaNo;
+        protected readonly short DonemNo;
+        protected readonly string TabloAdi;
+
+        public Repository(Database database, short firmaNo = 0, short donemNo = 0)
+        {
+            Database = database;
+            FirmaNo = firmaNo;
+            DonemNo = donemNo;
+            TabloAdi = Tablo(typeof(T).Name);
+        }
+
+        protected string Tablo(string ad) => ad.Replace("_FFF", $"_{FirmaNo:000}").Replace("_PP_", $"_{DonemNo:00}_");
+
+        public List<T> Listele() => Database.Query<T>($"SELECT * FROM {TabloAdi} ORDER BY LOGICALREF");
+
+        public T IdIleBul(int id) => Database.QueryFirstOrDefault<T>($"SELECT * FROM {TabloAdi} WHERE LOGICALREF = @id", new { id });
+
+        public void Ekle(T kayit)
+        {
+            int id = Database.Insert(TabloAdi, Kolonlar.Select(x => x.Name), kayit);
+            typeof(T).GetProperty("LOGICALREF").SetValue(kayit, id);
+        }
+
+        public void Guncelle(T kayit)
+        {
+            var atamalar = string.Join(", ", Kolonlar.Select(x => $"{x.Name} = @{x.Name}"));
+            Database.Execute($"UPDATE {TabloAdi} SET {atamalar} WHERE LOGICALREF = @LOGICALREF", kayit);
+        }
+
+        /// <summary>
+        /// The rows of this table that meet the condition, a page at a time. The filter's properties
+        /// are the query's parameters.
+        /// </summary>
+        protected SayfaListe<T> SayfaBul(SayfaFiltre filtre, string kosul)
+            => SayfaBul<T>(filtre, "*", $"{TabloAdi} WHERE {kosul}", "LOGICALREF");
+
+        protected SayfaListe<TSatir> SayfaBul<TSatir>(SayfaFiltre filtre, string secim, string kaynak, string siralama, object ekParametreler = null)
+        {
+            var parametreler = new DynamicParameters(filtre);
+            parametreler.AddDynamicParams(ekParametreler);
+            parametreler.Add("Atla", (filtre.SayfaNo - 1) * filtre.SatirLimiti);
+            return new SayfaListe<TSatir>
+            {
+                ToplamAdet = Database.ExecuteScalar<int>($"SELECT COUNT(*) FROM {kaynak}", parametreler),
+                SatirLimiti = filtre.SatirLimiti,
+                SayfaNo = filtre.SayfaNo,
+                Data = Database.Query<TSatir>($"SELECT {secim} FROM {kaynak} ORDER BY {siralama} OFFSET @Atla ROWS FETCH NEXT @SatirLimiti ROWS ONLY", parametreler)
+            };
+        }
+
+        private static bool KolonTipi(Type tip)
+        {
+            tip = Nullable.GetUnderlyingType(tip) ?? tip;
+            return tip.IsPrimitive || tip.IsEnum || tip == typeof(string) || tip == typeof(DateTime) || tip == typeof(decimal);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace SOLRETOR.Logo.Services
+{
+    public class FirmServices
+    {
+        private readonly FirmContext _context;
+
+        public FirmServices(FirmContext context)
+        {
+            _context = context;
+        }
+    }
+}
