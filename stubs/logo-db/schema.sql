@@ -7,3 +7,112 @@ CREATE TABLE L_CAPIUSER (
     NAME varchar(51) NOT NULL,
     PASSWORD varchar(51)
 );
+
+-- Tables that several parts share. Kinds (TRCODE, IOCODE, LINETYPE, SIGN, MODULENR) are numbered
+-- as in SOLRETOR.Logo.Sabitler.
+
+CREATE TABLE LG_001_CLCARD (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(101) NOT NULL,
+    DEFINITION_ varchar(201)
+);
+
+CREATE TABLE LG_001_ITEMS (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(101) NOT NULL,
+    NAME varchar(201)
+);
+
+CREATE TABLE LG_001_SRVCARD (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(101) NOT NULL,
+    DEFINITION_ varchar(201)
+);
+
+-- Customer movements: customer slip lines (MODULENR 5), invoices (4) and cash lines (10).
+-- SIGN 0 is a debit, 1 a credit.
+CREATE TABLE LG_001_01_CLFLINE (
+    LOGICALREF serial PRIMARY KEY,
+    CLIENTREF int NOT NULL,
+    SOURCEFREF int NOT NULL DEFAULT 0,
+    MODULENR smallint NOT NULL DEFAULT 0,
+    TRCODE smallint NOT NULL DEFAULT 0,
+    TRANNO varchar(51),
+    DATE_ timestamp NOT NULL,
+    SIGN smallint NOT NULL DEFAULT 0,
+    AMOUNT float NOT NULL DEFAULT 0,
+    LINEEXP varchar(251),
+    CANCELLED smallint NOT NULL DEFAULT 0
+);
+
+-- Stock slips: material slips, purchase and sales dispatches.
+CREATE TABLE LG_001_01_STFICHE (
+    LOGICALREF serial PRIMARY KEY,
+    TRCODE smallint NOT NULL DEFAULT 0,
+    FICHENO varchar(51),
+    DATE_ timestamp,
+    CLIENTREF int NOT NULL DEFAULT 0,
+    CAPIBLOCK_MODIFIEDDATE timestamp
+);
+
+CREATE TABLE LG_001_01_INVOICE (
+    LOGICALREF serial PRIMARY KEY,
+    TRCODE smallint NOT NULL DEFAULT 0,
+    FICHENO varchar(51),
+    DATE_ timestamp,
+    CLIENTREF int NOT NULL DEFAULT 0,
+    NETTOTAL float NOT NULL DEFAULT 0
+);
+
+-- Stock lines of invoices and stock slips. STOCKREF is an item (LINETYPE 0) or a service (4);
+-- AMOUNT is in the line's unit UOMREF, UINFO2 of which make UINFO1 of the item's main unit.
+CREATE TABLE LG_001_01_STLINE (
+    LOGICALREF serial PRIMARY KEY,
+    STOCKREF int NOT NULL,
+    LINETYPE smallint NOT NULL DEFAULT 0,
+    TRCODE smallint NOT NULL DEFAULT 0,
+    IOCODE smallint NOT NULL DEFAULT 0,
+    DATE_ timestamp NOT NULL,
+    STFICHEREF int NOT NULL DEFAULT 0,
+    INVOICEREF int NOT NULL DEFAULT 0,
+    CLIENTREF int NOT NULL DEFAULT 0,
+    SOURCEINDEX smallint NOT NULL DEFAULT 0,
+    UOMREF int NOT NULL DEFAULT 0,
+    UINFO1 float NOT NULL DEFAULT 1,
+    UINFO2 float NOT NULL DEFAULT 1,
+    AMOUNT float NOT NULL DEFAULT 0,
+    PRICE float NOT NULL DEFAULT 0,
+    TOTAL float NOT NULL DEFAULT 0,
+    LINENET float NOT NULL DEFAULT 0,
+    CANCELLED smallint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE LG_001_01_ORFICHE (
+    LOGICALREF serial PRIMARY KEY,
+    TRCODE smallint NOT NULL DEFAULT 0,
+    FICHENO varchar(51),
+    DATE_ timestamp,
+    CLIENTREF int NOT NULL DEFAULT 0,
+    CAPIBLOCK_MODIFIEDDATE timestamp
+);
+
+CREATE TABLE LG_001_01_ORFLINE (
+    LOGICALREF serial PRIMARY KEY,
+    ORDFICHEREF int NOT NULL,
+    STOCKREF int NOT NULL DEFAULT 0,
+    AMOUNT float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE LG_001_01_DEMANDFICHE (
+    LOGICALREF serial PRIMARY KEY,
+    FICHENO varchar(51),
+    DATE_ timestamp,
+    CAPIBLOCK_MODIFIEDDATE timestamp
+);
+
+CREATE TABLE LG_001_01_DEMANDLINE (
+    LOGICALREF serial PRIMARY KEY,
+    DEMANDFICHEREF int NOT NULL,
+    ITEMREF int NOT NULL DEFAULT 0,
+    AMOUNT float NOT NULL DEFAULT 0
+);

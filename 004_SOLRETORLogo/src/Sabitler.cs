@@ -1,0 +1,107 @@
+namespace SOLRETOR.Logo
+{
+    /// <summary>
+    /// Slip and line kinds as the ERP numbers them, named once for the services, the reports and
+    /// the schema's comments alike.
+    /// </summary>
+    public static class Sabitler
+    {
+        /// <summary>
+        /// STLINE.TRCODE, and STFICHE.TRCODE of the slip that holds the line.
+        /// </summary>
+        public static class StokHareketTuru
+        {
+            public const short SatinAlma = 1;
+            public const short PerakendeSatisIade = 2;
+            public const short ToptanSatisIade = 3;
+            public const short SatinAlmaIade = 6;
+            public const short PerakendeSatis = 7;
+            public const short ToptanSatis = 8;
+            public const short Fire = 11;
+            public const short Sarf = 12;
+            public const short UretimdenGiris = 13;
+            public const short Devir = 14;
+            public const short AmbarTransferi = 25;
+            public const short SayimFazlasi = 50;
+            public const short SayimEksigi = 51;
+        }
+
+        /// <summary>
+        /// INVOICE.TRCODE.
+        /// </summary>
+        public static class FaturaTuru
+        {
+            public const short SatinAlma = 1;
+            public const short PerakendeSatisIade = 2;
+            public const short ToptanSatisIade = 3;
+            public const short AlinanHizmet = 4;
+            public const short SatinAlmaIade = 6;
+            public const short PerakendeSatis = 7;
+            public const short ToptanSatis = 8;
+            public const short VerilenHizmet = 9;
+        }
+
+        /// <summary>
+        /// STLINE.IOCODE: which way the line moves stock.
+        /// </summary>
+        public static class GirisCikis
+        {
+            public const short Giris = 1;
+            public const short AmbarGiris = 2;
+            public const short AmbarCikis = 3;
+            public const short Cikis = 4;
+        }
+
+        /// <summary>
+        /// STLINE.LINETYPE: what STOCKREF points at.
+        /// </summary>
+        public static class SatirTuru
+        {
+            public const short Malzeme = 0;
+            public const short Hizmet = 4;
+        }
+
+        /// <summary>
+        /// ORFICHE.TRCODE and ORFLINE.TRCODE.
+        /// </summary>
+        public static class SiparisTuru
+        {
+            public const short SatinAlma = 1;
+            public const short Satis = 2;
+        }
+
+        /// <summary>
+        /// CLFLINE.TRCODE, and CLFICHE.TRCODE of the customer slip that holds the line. An
+        /// invoice's movement takes 30 plus the invoice's kind.
+        /// </summary>
+        public static class CariHareketTuru
+        {
+            public const short NakitTahsilat = 1;
+            public const short NakitOdeme = 2;
+            public const short BorcDekontu = 3;
+            public const short AlacakDekontu = 4;
+            public const short Virman = 5;
+            public const short Acilis = 14;
+            public const short Fatura = 30;
+        }
+
+        /// <summary>
+        /// CLFLINE.MODULENR: the module of the slip that SOURCEFREF points at.
+        /// </summary>
+        public static class Modul
+        {
+            public const short Fatura = 4;
+            public const short CariFis = 5;
+            public const short Kasa = 10;
+        }
+
+        /// <summary>
+        /// CLFLINE.SIGN and KSLINES.SIGN.
+        /// </summary>
+        public static class Yon
+        {
+            public const short Borc = 0;
+            public const short Alacak = 1;
+        }
+    }
+}
