@@ -1,3 +1,4 @@
+using SOLRETOR.Logo.Repositories;
 using SOLRETOR.Logo.Services;
 
 namespace SOLRETOR.Logo
@@ -17,5 +18,7 @@ namespace SOLRETOR.Logo
         }
 
         public PeriodContext GetPeriodContext(short donemNo) => new PeriodContext(Database, FirmaNo, donemNo);
+
+        public SPECODESRepository SPECODES => new(Database, FirmaNo);
     }
 }

@@ -103,5 +103,21 @@ namespace SOLRETOR.Logo
             public const short Borc = 0;
             public const short Alacak = 1;
         }
+
+        /// <summary>
+        /// The kinds of SPECODES rows, each a (CODETYPE, SPECODETYPE) pair.
+        /// </summary>
+        public static class OzelKodTuru
+        {
+            public static readonly (short CodeType, short SpeCodeType) MalzemeOzelKodu = (1, 1);
+            public static readonly (short CodeType, short SpeCodeType) AlinanHizmetOzelKodu = (1, 2);
+            public static readonly (short CodeType, short SpeCodeType) VerilenHizmetOzelKodu = (1, 3);
+            public static readonly (short CodeType, short SpeCodeType) CariOzelKodu = (1, 26);
+            public static readonly (short CodeType, short SpeCodeType) SatisFaturasiOzelKodu = (1, 32);
+            public static readonly (short CodeType, short SpeCodeType) SatisFaturasiHareketOzelKodu = (1, 33);
+            public static readonly (short CodeType, short SpeCodeType) MalzemeGrupKodu = (4, 1);
+            public static readonly (short CodeType, short SpeCodeType) AlisFiyatiGrupKodu = (4, 13);
+            public static readonly (short CodeType, short SpeCodeType) SatisFiyatiGrupKodu = (4, 14);
+        }
     }
 }

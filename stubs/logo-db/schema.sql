@@ -116,3 +116,13 @@ CREATE TABLE LG_001_01_DEMANDLINE (
     ITEMREF int NOT NULL DEFAULT 0,
     AMOUNT float NOT NULL DEFAULT 0
 );
+
+-- Special and group codes of every kind: a kind is a (CODETYPE, SPECODETYPE) pair of
+-- Sabitler.OzelKodTuru.
+CREATE TABLE LG_001_SPECODES (
+    LOGICALREF serial PRIMARY KEY,
+    CODETYPE smallint NOT NULL,
+    SPECODETYPE smallint NOT NULL,
+    SPECODE varchar(101) NOT NULL,
+    DEFINITION_ varchar(201)
+);

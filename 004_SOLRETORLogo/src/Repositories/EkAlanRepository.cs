@@ -1,0 +1,25 @@
+using Dapper;
+using SOLRETOR.Logo.Filters;
+
+namespace SOLRETOR.Logo.Repositories
+{
+    /// <summary>
+    /// An extra-field table, read with whatever columns it has.
+    /// </summary>
+    public class EkAlanRepository(Database database, string tabloAdi)
+    {
+        public PagedDataTable Bul(EkAlanSayfaFiltre filtre)
+        {
+            var kaynak = $"{tabloAdi} WHERE (@PARLOGREF IS NULL OR PARLOGREF = @PARLOGREF)";
+            var parametreler = new DynamicParameters(filtre);
+            parametreler.Add("Atla", (filtre.SayfaNo - 1) * filtre.SatirLimiti);
+            return new PagedDataTable
+            {
+                ToplamAdet = database.ExecuteScalar<int>($"SELECT COUNT(*) FROM {kaynak}", parametreler),
+                SatirLimiti = filtre.SatirLimiti,
+                SayfaNo = filtre.SayfaNo,
+                Data = database.QueryTable($"SELECT * FROM {kaynak} ORDER BY LOGICALREF OFFSET @Atla ROWS FETCH NEXT @SatirLimiti ROWS ONLY", parametreler)
+            };
+        }
+    }
+}
