@@ -126,3 +126,14 @@ CREATE TABLE LG_001_SPECODES (
     SPECODE varchar(101) NOT NULL,
     DEFINITION_ varchar(201)
 );
+
+-- The object server stand-in (stubs/UnityObjects): GL vouchers and their lines.
+CREATE TABLE LG_001_01_EMFICHE (
+    LOGICALREF serial PRIMARY KEY,
+    CAPIBLOCK_MODIFIEDDATE timestamp
+);
+
+CREATE TABLE LG_001_01_EMFLINE (
+    LOGICALREF serial PRIMARY KEY,
+    ACCFICHEREF int NOT NULL
+);
