@@ -20,5 +20,11 @@ namespace SOLRETOR.Logo
         public PeriodContext GetPeriodContext(short donemNo) => new PeriodContext(Database, FirmaNo, donemNo);
 
         public SPECODESRepository SPECODES => new(Database, FirmaNo);
+
+        public CLCARDRepository CLCARD => new(Database, FirmaNo);
+
+        public EkAlanRepository XT1015 => new(Database, "LG_XT1015_" + FirmaNo.ToString("000"));
+
+        public SHIPINFORepository SHIPINFO => new(Database, FirmaNo);
     }
 }

@@ -1,3 +1,4 @@
+using SOLRETOR.Logo.Repositories;
 using SOLRETOR.Logo.Services;
 
 namespace SOLRETOR.Logo
@@ -20,5 +21,7 @@ namespace SOLRETOR.Logo
             FirmaNo = firmaNo;
             DonemNo = donemNo;
         }
+
+        public CLRNUMSRepository CLRNUMS => new(Database, FirmaNo, DonemNo);
     }
 }

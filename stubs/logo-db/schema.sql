@@ -126,3 +126,43 @@ CREATE TABLE LG_001_SPECODES (
     SPECODE varchar(101) NOT NULL,
     DEFINITION_ varchar(201)
 );
+
+-- Issue D: customers, their shipping addresses, extra fields and period risk records.
+
+ALTER TABLE LG_001_CLCARD
+    ADD COLUMN CAPIBLOCK_CREATEDBY smallint NOT NULL DEFAULT 0,
+    ADD COLUMN CAPIBLOCK_CREADEDDATE timestamp,
+    ADD COLUMN CAPIBLOCK_CREATEDHOUR smallint NOT NULL DEFAULT 0,
+    ADD COLUMN CAPIBLOCK_CREATEDMIN smallint NOT NULL DEFAULT 0,
+    ADD COLUMN CAPIBLOCK_CREATEDSEC smallint NOT NULL DEFAULT 0;
+
+CREATE TABLE LG_001_SHIPINFO (
+    LOGICALREF serial PRIMARY KEY,
+    CLIENTREF int NOT NULL,
+    CODE varchar(101) NOT NULL,
+    NAME varchar(201),
+    ADDR1 varchar(201),
+    CITY varchar(51),
+    CAPIBLOCK_CREATEDBY smallint NOT NULL DEFAULT 0,
+    CAPIBLOCK_CREADEDDATE timestamp,
+    CAPIBLOCK_CREATEDHOUR smallint NOT NULL DEFAULT 0,
+    CAPIBLOCK_CREATEDMIN smallint NOT NULL DEFAULT 0,
+    CAPIBLOCK_CREATEDSEC smallint NOT NULL DEFAULT 0
+);
+
+-- Extra fields of the customer cards: PARLOGREF is the card; the other columns are the firm's own.
+CREATE TABLE LG_XT1015_001 (
+    LOGICALREF serial PRIMARY KEY,
+    PARLOGREF int NOT NULL,
+    VERGIDAIRESI varchar(51),
+    ONAYLI smallint NOT NULL DEFAULT 0
+);
+
+-- A customer's risk figures in the period; ACCRISKTOTAL is its open-account total.
+CREATE TABLE LG_001_01_CLRNUMS (
+    LOGICALREF serial PRIMARY KEY,
+    CLCARDREF int NOT NULL,
+    RISKTOTAL float NOT NULL DEFAULT 0,
+    ACCRISKTOTAL float NOT NULL DEFAULT 0,
+    ORDRISKTOTAL float NOT NULL DEFAULT 0
+);

@@ -1,0 +1,7 @@
+namespace SOLRETOR.Logo.Filters
+{
+    public class CariRiskBilgileriFiltre
+    {
+        public int? CLCARDREF { get; set; }
+    }
+}
