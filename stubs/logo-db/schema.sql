@@ -136,6 +136,8 @@ CREATE TABLE LG_001_01_EMFICHE (
 CREATE TABLE LG_001_01_EMFLINE (
     LOGICALREF serial PRIMARY KEY,
     ACCFICHEREF int NOT NULL
+);
+
 -- Issue D: customers, their shipping addresses, extra fields and period risk records.
 
 ALTER TABLE LG_001_CLCARD
