@@ -1,3 +1,5 @@
+using SOLRETOR.Logo.Models;
+using SOLRETOR.Logo.Repositories;
 using SOLRETOR.Logo.Services;
 
 namespace SOLRETOR.Logo
@@ -20,5 +22,23 @@ namespace SOLRETOR.Logo
             FirmaNo = firmaNo;
             DonemNo = donemNo;
         }
+
+        public CLFICHERepository CLFICHE => new(Database, FirmaNo, DonemNo);
+
+        public Repository<LG_FFF_PP_CLFLINE> CLFLINE => new(Database, FirmaNo, DonemNo);
+
+        public FisRepository<LG_FFF_PP_INVOICE> INVOICE => new(Database, FirmaNo, DonemNo);
+
+        public STLINERepository STLINE => new(Database, FirmaNo, DonemNo);
+
+        public Repository<LG_FFF_PP_KSLINES> KSLINES => new(Database, FirmaNo, DonemNo);
+
+        public FisRepository<LG_FFF_PP_ORFICHE> ORFICHE => new(Database, FirmaNo, DonemNo);
+
+        public ORFLINERepository ORFLINE => new(Database, FirmaNo, DonemNo);
+
+        public DEMANDFICHERepository DEMANDFICHE => new(Database, FirmaNo, DonemNo);
+
+        public DEMANDLINERepository DEMANDLINE => new(Database, FirmaNo, DonemNo);
     }
 }

@@ -8,5 +8,15 @@ namespace SOLRETOR.Logo.Services
         {
             _context = context;
         }
+
+        public CariFisService CariFis => new(_context);
+
+        public FaturaService Fatura => new(_context);
+
+        public KasaIslemleriService KasaIslemleri => new(_context);
+
+        public SiparisService Siparis => new(_context);
+
+        public TalepFisiService TalepFisi => new(_context);
     }
 }

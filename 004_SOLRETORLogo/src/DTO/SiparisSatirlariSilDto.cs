@@ -1,0 +1,7 @@
+namespace SOLRETOR.Logo.DTO
+{
+    public class SiparisSatirlariSilDto
+    {
+        public List<int> SatirNumaralari { get; set; }
+    }
+}

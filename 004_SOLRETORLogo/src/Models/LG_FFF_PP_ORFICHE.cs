@@ -1,0 +1,25 @@
+namespace SOLRETOR.Logo.Models
+{
+    public class LG_FFF_PP_ORFICHE
+    {
+        public int LOGICALREF { get; set; }
+
+        public short TRCODE { get; set; }
+
+        public string FICHENO { get; set; }
+
+        public DateTime DATE_ { get; set; }
+
+        public int CLIENTREF { get; set; }
+
+        public double NETTOTAL { get; set; }
+
+        public short CANCELLED { get; set; }
+
+        public short CAPIBLOCK_MODIFIEDBY { get; set; }
+
+        public DateTime? CAPIBLOCK_MODIFIEDDATE { get; set; }
+
+        public List<LG_FFF_PP_ORFLINE> Satirlar { get; set; }
+    }
+}
