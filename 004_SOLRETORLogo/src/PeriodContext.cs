@@ -1,3 +1,4 @@
+using SOLRETOR.Logo.Models;
 using SOLRETOR.Logo.Repositories;
 using SOLRETOR.Logo.Services;
 
@@ -23,5 +24,22 @@ namespace SOLRETOR.Logo
         }
 
         public CLRNUMSRepository CLRNUMS => new(Database, FirmaNo, DonemNo);
+        public CLFICHERepository CLFICHE => new(Database, FirmaNo, DonemNo);
+
+        public Repository<LG_FFF_PP_CLFLINE> CLFLINE => new(Database, FirmaNo, DonemNo);
+
+        public FisRepository<LG_FFF_PP_INVOICE> INVOICE => new(Database, FirmaNo, DonemNo);
+
+        public STLINERepository STLINE => new(Database, FirmaNo, DonemNo);
+
+        public Repository<LG_FFF_PP_KSLINES> KSLINES => new(Database, FirmaNo, DonemNo);
+
+        public FisRepository<LG_FFF_PP_ORFICHE> ORFICHE => new(Database, FirmaNo, DonemNo);
+
+        public ORFLINERepository ORFLINE => new(Database, FirmaNo, DonemNo);
+
+        public DEMANDFICHERepository DEMANDFICHE => new(Database, FirmaNo, DonemNo);
+
+        public DEMANDLINERepository DEMANDLINE => new(Database, FirmaNo, DonemNo);
     }
 }

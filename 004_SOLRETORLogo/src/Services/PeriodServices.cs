@@ -10,5 +10,14 @@ namespace SOLRETOR.Logo.Services
         }
 
         public CariRiskBilgileri CariRiskBilgileri => new(_context);
+        public CariFisService CariFis => new(_context);
+
+        public FaturaService Fatura => new(_context);
+
+        public KasaIslemleriService KasaIslemleri => new(_context);
+
+        public SiparisService Siparis => new(_context);
+
+        public TalepFisiService TalepFisi => new(_context);
     }
 }
