@@ -20,5 +20,19 @@ namespace SOLRETOR.Logo
         public PeriodContext GetPeriodContext(short donemNo) => new PeriodContext(Database, FirmaNo, donemNo);
 
         public SPECODESRepository SPECODES => new(Database, FirmaNo);
+
+        public ITEMSRepository ITEMS => new(Database, FirmaNo);
+
+        public ITMUNITARepository ITMUNITA => new(Database, FirmaNo);
+
+        public EkAlanRepository XT1001 => new(Database, $"LG_XT1001_{FirmaNo:000}");
+
+        public CHARASGNRepository CHARASGN => new(Database, FirmaNo);
+
+        public PRCLISTRepository PRCLIST => new(Database, FirmaNo);
+
+        public FiltreliRepository<Models.LG_FFF_STCOMPLN, Filters.MalzemeKarmaKoliSayfaFiltre> STCOMPLN => new(Database, FirmaNo);
+
+        public FiltreliRepository<Models.LG_FFF_VARIANT, Filters.VaryantSayfaFiltre> VARIANT => new(Database, FirmaNo);
     }
 }

@@ -20,5 +20,7 @@ namespace SOLRETOR.Logo
             FirmaNo = firmaNo;
             DonemNo = donemNo;
         }
+
+        public Repositories.FiltreliRepository<Models.LV_FFF_PP_GNTOTST, Filters.MalzemeStokSayfaFiltre> GNTOTST => new(Database, FirmaNo, DonemNo, "STOCKREF, INVENNO");
     }
 }

@@ -119,5 +119,26 @@ namespace SOLRETOR.Logo
             public static readonly (short CodeType, short SpeCodeType) AlisFiyatiGrupKodu = (4, 13);
             public static readonly (short CodeType, short SpeCodeType) SatisFiyatiGrupKodu = (4, 14);
         }
+
+        /// <summary>
+        /// PRCLIST.PTYPE.
+        /// </summary>
+        public static class FiyatKartiTuru
+        {
+            public const short Alis = 1;
+            public const short Satis = 2;
+        }
+
+        /// <summary>
+        /// Which of an item's valid price cards gives its cost: the first by PRIORITY, the one that
+        /// began last, the cheapest or the dearest.
+        /// </summary>
+        public static class FiyatKartiSiralama
+        {
+            public const short Oncelik = 0;
+            public const short SonBaslayan = 1;
+            public const short EnDusukFiyat = 2;
+            public const short EnYuksekFiyat = 3;
+        }
     }
 }

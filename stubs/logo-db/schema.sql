@@ -126,3 +126,91 @@ CREATE TABLE LG_001_SPECODES (
     SPECODE varchar(101) NOT NULL,
     DEFINITION_ varchar(201)
 );
+
+-- Issue E: materials.
+ALTER TABLE LG_001_ITEMS ADD COLUMN SPECODE varchar(11);
+ALTER TABLE LG_001_ITEMS ADD COLUMN STGRPCODE varchar(26);
+
+-- An item's units: CONVFACT2 of the unit UNITLINEREF make CONVFACT1 of the item's main unit.
+CREATE TABLE LG_001_ITMUNITA (
+    LOGICALREF serial PRIMARY KEY,
+    ITEMREF int NOT NULL,
+    UNITLINEREF int NOT NULL,
+    CONVFACT1 float NOT NULL DEFAULT 1,
+    CONVFACT2 float NOT NULL DEFAULT 1
+);
+
+-- The items' extra fields (PARLOGREF: the item). The fields are each firm's own; two stand for them.
+CREATE TABLE LG_XT1001_001 (
+    LOGICALREF serial PRIMARY KEY,
+    PARLOGREF int NOT NULL,
+    RENK varchar(51),
+    AGIRLIK float
+);
+
+-- Attributes, their values, and the value of an attribute given to an item.
+CREATE TABLE LG_001_CHARCODE (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    NAME varchar(51)
+);
+
+CREATE TABLE LG_001_CHARVAL (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(51) NOT NULL
+);
+
+CREATE TABLE LG_001_CHARASGN (
+    LOGICALREF serial PRIMARY KEY,
+    ITEMREF int NOT NULL,
+    CHARCODEREF int NOT NULL,
+    CHARVALREF int NOT NULL
+);
+
+-- Price cards of items (CARDREF): PTYPE as Sabitler.FiyatKartiTuru, PRICE per unit UOMREF, valid
+-- from BEGDATE to ENDDATE.
+CREATE TABLE LG_001_PRCLIST (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25),
+    CARDREF int NOT NULL,
+    PTYPE smallint NOT NULL,
+    UOMREF int NOT NULL DEFAULT 0,
+    PRICE float NOT NULL DEFAULT 0,
+    BEGDATE timestamp NOT NULL,
+    ENDDATE timestamp NOT NULL,
+    PRIORITY smallint NOT NULL DEFAULT 0
+);
+
+-- Mixed packages: the package item ITEMREF holds AMOUNT of the item STOCKREF.
+CREATE TABLE LG_001_STCOMPLN (
+    LOGICALREF serial PRIMARY KEY,
+    ITEMREF int NOT NULL,
+    STOCKREF int NOT NULL,
+    AMOUNT float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE LG_001_VARIANT (
+    LOGICALREF serial PRIMARY KEY,
+    ITEMREF int NOT NULL,
+    CODE varchar(101) NOT NULL,
+    NAME varchar(201)
+);
+
+-- The cost that the ERP keeps for an item in a warehouse (INVENNO; -1: all warehouses), per main
+-- unit, as of DATE_.
+CREATE TABLE LG_001_01_STINVTOT (
+    LOGICALREF serial PRIMARY KEY,
+    STOCKREF int NOT NULL,
+    INVENNO smallint NOT NULL,
+    DATE_ timestamp NOT NULL,
+    AVGVALUE float NOT NULL DEFAULT 0
+);
+
+-- The period's stock per item and warehouse in the item's main unit: the item lines' inputs
+-- (IOCODE 1, 2) less their outputs (3, 4), cancelled lines left out.
+CREATE VIEW LV_001_01_GNTOTST AS
+SELECT STOCKREF, SOURCEINDEX AS INVENNO,
+    SUM(CASE WHEN IOCODE IN (1, 2) THEN 1 WHEN IOCODE IN (3, 4) THEN -1 ELSE 0 END * AMOUNT * UINFO1 / UINFO2) AS ONHAND
+FROM LG_001_01_STLINE
+WHERE LINETYPE = 0 AND CANCELLED = 0
+GROUP BY STOCKREF, SOURCEINDEX;

@@ -8,5 +8,7 @@ namespace SOLRETOR.Logo.Services
         {
             _context = context;
         }
+
+        public MalzemeService Malzeme => new(_context);
     }
 }

@@ -8,5 +8,7 @@ namespace SOLRETOR.Logo.Services
         {
             _context = context;
         }
+
+        public MaliyetService Maliyet => new(_context);
     }
 }

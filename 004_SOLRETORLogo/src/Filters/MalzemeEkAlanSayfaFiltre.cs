@@ -1,0 +1,6 @@
+namespace SOLRETOR.Logo.Filters
+{
+    public class MalzemeEkAlanSayfaFiltre : EkAlanSayfaFiltre
+    {
+    }
+}

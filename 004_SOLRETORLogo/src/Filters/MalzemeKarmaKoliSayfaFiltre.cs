@@ -1,0 +1,9 @@
+namespace SOLRETOR.Logo.Filters
+{
+    public class MalzemeKarmaKoliSayfaFiltre : SayfaFiltre
+    {
+        public int? ITEMREF { get; set; }
+
+        public int? STOCKREF { get; set; }
+    }
+}
