@@ -26,5 +26,18 @@ namespace SOLRETOR.Logo
         public EkAlanRepository XT1015 => new(Database, "LG_XT1015_" + FirmaNo.ToString("000"));
 
         public SHIPINFORepository SHIPINFO => new(Database, FirmaNo);
+        public ITEMSRepository ITEMS => new(Database, FirmaNo);
+
+        public ITMUNITARepository ITMUNITA => new(Database, FirmaNo);
+
+        public EkAlanRepository XT1001 => new(Database, $"LG_XT1001_{FirmaNo:000}");
+
+        public CHARASGNRepository CHARASGN => new(Database, FirmaNo);
+
+        public PRCLISTRepository PRCLIST => new(Database, FirmaNo);
+
+        public FiltreliRepository<Models.LG_FFF_STCOMPLN, Filters.MalzemeKarmaKoliSayfaFiltre> STCOMPLN => new(Database, FirmaNo);
+
+        public FiltreliRepository<Models.LG_FFF_VARIANT, Filters.VaryantSayfaFiltre> VARIANT => new(Database, FirmaNo);
     }
 }

@@ -41,5 +41,6 @@ namespace SOLRETOR.Logo
         public DEMANDFICHERepository DEMANDFICHE => new(Database, FirmaNo, DonemNo);
 
         public DEMANDLINERepository DEMANDLINE => new(Database, FirmaNo, DonemNo);
+        public Repositories.FiltreliRepository<Models.LV_FFF_PP_GNTOTST, Filters.MalzemeStokSayfaFiltre> GNTOTST => new(Database, FirmaNo, DonemNo, "STOCKREF, INVENNO");
     }
 }

@@ -19,5 +19,6 @@ namespace SOLRETOR.Logo.Services
         public SiparisService Siparis => new(_context);
 
         public TalepFisiService TalepFisi => new(_context);
+        public MaliyetService Maliyet => new(_context);
     }
 }
