@@ -1,0 +1,7 @@
+namespace SOLRETOR.Logo.Reports.CariEkstreRaporu
+{
+    public class CariEkstreRaporuFilter : RaporFilter
+    {
+        public int? CLIENTREF { get; set; }
+    }
+}

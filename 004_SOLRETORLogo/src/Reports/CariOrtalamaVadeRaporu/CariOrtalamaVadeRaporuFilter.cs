@@ -1,0 +1,7 @@
+namespace SOLRETOR.Logo.Reports.CariOrtalamaVadeRaporu
+{
+    public class CariOrtalamaVadeRaporuFilter : RaporFilter
+    {
+        public int? CLIENTREF { get; set; }
+    }
+}

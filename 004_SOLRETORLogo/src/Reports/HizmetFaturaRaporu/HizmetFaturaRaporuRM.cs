@@ -1,0 +1,6 @@
+namespace SOLRETOR.Logo.Reports.HizmetFaturaRaporu
+{
+    public class HizmetFaturaRaporuRM : BelgeSatiriRM
+    {
+    }
+}

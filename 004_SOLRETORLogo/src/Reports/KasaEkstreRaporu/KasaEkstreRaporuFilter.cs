@@ -1,0 +1,7 @@
+namespace SOLRETOR.Logo.Reports.KasaEkstreRaporu
+{
+    public class KasaEkstreRaporuFilter : RaporFilter
+    {
+        public int? CARDREF { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SOLRETOR.Logo.Reports.KasaToplamRaporu
+{
+    public class KasaToplamRaporuFilter : RaporFilter
+    {
+        public int? CARDREF { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SOLRETOR.Logo.Reports.TahsisAlimRaporu
+{
+    public class TahsisSonAlimRaporuRM : TahsisAlimRaporuRM
+    {
+    }
+}
