@@ -20,5 +20,35 @@ namespace SOLRETOR.Logo
         public PeriodContext GetPeriodContext(short donemNo) => new PeriodContext(Database, FirmaNo, donemNo);
 
         public SPECODESRepository SPECODES => new(Database, FirmaNo);
+
+        public SLSCLRELRepository SLSCLREL => new(Database, FirmaNo);
+
+        public Repository<Models.LG_FFF_BNCARD> BNCARD => new(Database, FirmaNo);
+
+        public BANKACCRepository BANKACC => new(Database, FirmaNo);
+
+        public UNITBARCODERepository UNITBARCODE => new(Database, FirmaNo);
+
+        public Repository<Models.LG_FFF_UNITSETF> UNITSETF => new(Database, FirmaNo);
+
+        public Repository<Models.LG_FFF_UNITSETL> UNITSETL => new(Database, FirmaNo);
+
+        public Repository<Models.LG_FFF_MARK> MARK => new(Database, FirmaNo);
+
+        public KodAdRepository<Models.LG_FFF_EMCENTER> EMCENTER => new(Database, FirmaNo, "DEFINITION_");
+
+        public PAYPLANSRepository PAYPLANS => new(Database, FirmaNo);
+
+        public CHARSETRepository CHARSET => new(Database, FirmaNo);
+
+        public KodAdRepository<Models.LG_FFF_PROJECT> PROJECT => new(Database, FirmaNo, "NAME");
+
+        public Repository<Models.LG_FFF_SECTORMAIN> SECTORMAIN => new(Database, FirmaNo);
+
+        public Repository<Models.LG_FFF_SECTORSUB> SECTORSUB => new(Database, FirmaNo);
+
+        public KodAdRepository<Models.LG_FFF_KSCARD> KSCARD => new(Database, FirmaNo, "NAME");
+
+        public KodAdRepository<Models.LG_FFF_SRVCARD> SRVCARD => new(Database, FirmaNo, "DEFINITION_");
     }
 }

@@ -20,6 +20,14 @@ namespace SOLRETOR.Logo
 
         public CAPIUSERRepository CAPIUSER => new(Database);
 
+        public KodAdRepository<Models.LG_SLSMAN> SLSMAN => new(Database, 0, "DEFINITION_");
+
+        public FirmaNoRepository<Models.L_CAPIWHOUSE> CAPIWHOUSE => new(Database);
+
+        public FirmaNoRepository<Models.L_CAPIDIV> CAPIDIV => new(Database);
+
+        public DAILYEXCHANGESRepository DAILYEXCHANGES => new(Database);
+
         public void Dispose() => Database.Dispose();
     }
 }

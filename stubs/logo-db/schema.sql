@@ -126,3 +126,128 @@ CREATE TABLE LG_001_SPECODES (
     SPECODE varchar(101) NOT NULL,
     DEFINITION_ varchar(201)
 );
+
+-- C: firm reference data and salespeople.
+
+CREATE TABLE L_CAPIWHOUSE (
+    LOGICALREF serial PRIMARY KEY,
+    FIRMNR smallint NOT NULL,
+    NR smallint NOT NULL,
+    NAME varchar(51)
+);
+
+CREATE TABLE L_CAPIDIV (
+    LOGICALREF serial PRIMARY KEY,
+    FIRMNR smallint NOT NULL,
+    NR smallint NOT NULL,
+    NAME varchar(51)
+);
+
+-- RATES1..4: buying, selling, effective buying and effective selling rate of the currency CRTYPE.
+CREATE TABLE L_DAILYEXCHANGES (
+    LOGICALREF serial PRIMARY KEY,
+    CRTYPE smallint NOT NULL,
+    EDATE timestamp NOT NULL,
+    RATES1 float NOT NULL DEFAULT 0,
+    RATES2 float NOT NULL DEFAULT 0,
+    RATES3 float NOT NULL DEFAULT 0,
+    RATES4 float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE LG_SLSMAN (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    DEFINITION_ varchar(51)
+);
+
+CREATE TABLE LG_001_SLSCLREL (
+    LOGICALREF serial PRIMARY KEY,
+    SALESMANREF int NOT NULL,
+    CLIENTREF int NOT NULL
+);
+
+CREATE TABLE LG_001_BNCARD (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    DEFINITION_ varchar(51)
+);
+
+CREATE TABLE LG_001_BANKACC (
+    LOGICALREF serial PRIMARY KEY,
+    BANKREF int NOT NULL,
+    CODE varchar(25) NOT NULL,
+    DEFINITION_ varchar(51)
+);
+
+CREATE TABLE LG_001_UNITBARCODE (
+    LOGICALREF serial PRIMARY KEY,
+    ITEMREF int NOT NULL,
+    BARCODE varchar(51) NOT NULL
+);
+
+CREATE TABLE LG_001_UNITSETF (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    NAME varchar(51)
+);
+
+CREATE TABLE LG_001_UNITSETL (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    NAME varchar(51)
+);
+
+CREATE TABLE LG_001_MARK (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    DESCR varchar(51)
+);
+
+CREATE TABLE LG_001_EMCENTER (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    DEFINITION_ varchar(51)
+);
+
+CREATE TABLE LG_001_PAYPLANS (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    DEFINITION_ varchar(51)
+);
+
+CREATE TABLE LG_001_PAYLINES (
+    LOGICALREF serial PRIMARY KEY,
+    PAYPLANREF int NOT NULL,
+    LINENO_ smallint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE LG_001_CHARSET (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    NAME varchar(51)
+);
+
+CREATE TABLE LG_001_PROJECT (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(101) NOT NULL,
+    NAME varchar(201)
+);
+
+CREATE TABLE LG_001_SECTORMAIN (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    NAME varchar(51)
+);
+
+CREATE TABLE LG_001_SECTORSUB (
+    LOGICALREF serial PRIMARY KEY,
+    MAINSECTORREF int NOT NULL,
+    CODE varchar(25) NOT NULL,
+    NAME varchar(51)
+);
+
+CREATE TABLE LG_001_KSCARD (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    NAME varchar(51)
+);

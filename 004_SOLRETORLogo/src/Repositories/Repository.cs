@@ -71,5 +71,8 @@ namespace SOLRETOR.Logo.Repositories
             tip = Nullable.GetUnderlyingType(tip) ?? tip;
             return tip.IsPrimitive || tip.IsEnum || tip == typeof(string) || tip == typeof(DateTime) || tip == typeof(decimal);
         }
+
+        protected List<T> Listele(string kosul, object parametreler)
+            => Database.Query<T>($"SELECT * FROM {TabloAdi} WHERE {kosul} ORDER BY LOGICALREF", parametreler);
     }
 }

@@ -1,0 +1,11 @@
+namespace SOLRETOR.Logo.Models
+{
+    public class LG_FFF_SRVCARD
+    {
+        public int LOGICALREF { get; set; }
+
+        public string CODE { get; set; }
+
+        public string DEFINITION_ { get; set; }
+    }
+}
