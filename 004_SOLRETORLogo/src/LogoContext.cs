@@ -1,3 +1,4 @@
+using SOLRETOR.Logo.Models;
 using SOLRETOR.Logo.Repositories;
 
 namespace SOLRETOR.Logo
@@ -19,6 +20,14 @@ namespace SOLRETOR.Logo
         public FirmContext GetFirmContext(short firmaNo) => new FirmContext(Database, firmaNo);
 
         public CAPIUSERRepository CAPIUSER => new(Database);
+
+        public KodAdRepository<LG_SLSMAN> SLSMAN => new(Database, 0, "DEFINITION_");
+
+        public FirmaNoRepository<L_CAPIWHOUSE> CAPIWHOUSE => new(Database);
+
+        public FirmaNoRepository<L_CAPIDIV> CAPIDIV => new(Database);
+
+        public DAILYEXCHANGESRepository DAILYEXCHANGES => new(Database);
 
         public void Dispose() => Database.Dispose();
     }

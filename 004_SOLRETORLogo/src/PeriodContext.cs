@@ -1,3 +1,4 @@
+using SOLRETOR.Logo.Filters;
 using SOLRETOR.Logo.Models;
 using SOLRETOR.Logo.Repositories;
 using SOLRETOR.Logo.Services;
@@ -24,6 +25,7 @@ namespace SOLRETOR.Logo
         }
 
         public CLRNUMSRepository CLRNUMS => new(Database, FirmaNo, DonemNo);
+
         public CLFICHERepository CLFICHE => new(Database, FirmaNo, DonemNo);
 
         public Repository<LG_FFF_PP_CLFLINE> CLFLINE => new(Database, FirmaNo, DonemNo);
@@ -41,6 +43,7 @@ namespace SOLRETOR.Logo
         public DEMANDFICHERepository DEMANDFICHE => new(Database, FirmaNo, DonemNo);
 
         public DEMANDLINERepository DEMANDLINE => new(Database, FirmaNo, DonemNo);
-        public Repositories.FiltreliRepository<Models.LV_FFF_PP_GNTOTST, Filters.MalzemeStokSayfaFiltre> GNTOTST => new(Database, FirmaNo, DonemNo, "STOCKREF, INVENNO");
+
+        public FiltreliRepository<LV_FFF_PP_GNTOTST, MalzemeStokSayfaFiltre> GNTOTST => new(Database, FirmaNo, DonemNo, "STOCKREF, INVENNO");
     }
 }
