@@ -235,6 +235,71 @@ CREATE TABLE LG_XT1001_001 (
 
 -- Attributes, their values, and the value of an attribute given to an item.
 CREATE TABLE LG_001_CHARCODE (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25) NOT NULL,
+    NAME varchar(51)
+);
+
+CREATE TABLE LG_001_CHARVAL (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(51) NOT NULL
+);
+
+CREATE TABLE LG_001_CHARASGN (
+    LOGICALREF serial PRIMARY KEY,
+    ITEMREF int NOT NULL,
+    CHARCODEREF int NOT NULL,
+    CHARVALREF int NOT NULL
+);
+
+-- Price cards of items (CARDREF): PTYPE as Sabitler.FiyatKartiTuru, PRICE per unit UOMREF, valid
+-- from BEGDATE to ENDDATE.
+CREATE TABLE LG_001_PRCLIST (
+    LOGICALREF serial PRIMARY KEY,
+    CODE varchar(25),
+    CARDREF int NOT NULL,
+    PTYPE smallint NOT NULL,
+    UOMREF int NOT NULL DEFAULT 0,
+    PRICE float NOT NULL DEFAULT 0,
+    BEGDATE timestamp NOT NULL,
+    ENDDATE timestamp NOT NULL,
+    PRIORITY smallint NOT NULL DEFAULT 0
+);
+
+-- Mixed packages: the package item ITEMREF holds AMOUNT of the item STOCKREF.
+CREATE TABLE LG_001_STCOMPLN (
+    LOGICALREF serial PRIMARY KEY,
+    ITEMREF int NOT NULL,
+    STOCKREF int NOT NULL,
+    AMOUNT float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE LG_001_VARIANT (
+    LOGICALREF serial PRIMARY KEY,
+    ITEMREF int NOT NULL,
+    CODE varchar(101) NOT NULL,
+    NAME varchar(201)
+);
+
+-- The cost that the ERP keeps for an item in a warehouse (INVENNO; -1: all warehouses), per main
+-- unit, as of DATE_.
+CREATE TABLE LG_001_01_STINVTOT (
+    LOGICALREF serial PRIMARY KEY,
+    STOCKREF int NOT NULL,
+    INVENNO smallint NOT NULL,
+    DATE_ timestamp NOT NULL,
+    AVGVALUE float NOT NULL DEFAULT 0
+);
+
+-- The period's stock per item and warehouse in the item's main unit: the item lines' inputs
+-- (IOCODE 1, 2) less their outputs (3, 4), cancelled lines left out.
+CREATE VIEW LV_001_01_GNTOTST AS
+SELECT STOCKREF, SOURCEINDEX AS INVENNO,
+    SUM(CASE WHEN IOCODE IN (1, 2) THEN 1 WHEN IOCODE IN (3, 4) THEN -1 ELSE 0 END * AMOUNT * UINFO1 / UINFO2) AS ONHAND
+FROM LG_001_01_STLINE
+WHERE LINETYPE = 0 AND CANCELLED = 0
+GROUP BY STOCKREF, SOURCEINDEX;
+
 -- C: firm reference data and salespeople.
 
 CREATE TABLE L_CAPIWHOUSE (
@@ -299,43 +364,6 @@ CREATE TABLE LG_001_UNITSETF (
     NAME varchar(51)
 );
 
-CREATE TABLE LG_001_CHARVAL (
-    LOGICALREF serial PRIMARY KEY,
-    CODE varchar(51) NOT NULL
-);
-
-CREATE TABLE LG_001_CHARASGN (
-    LOGICALREF serial PRIMARY KEY,
-    ITEMREF int NOT NULL,
-    CHARCODEREF int NOT NULL,
-    CHARVALREF int NOT NULL
-);
-
--- Price cards of items (CARDREF): PTYPE as Sabitler.FiyatKartiTuru, PRICE per unit UOMREF, valid
--- from BEGDATE to ENDDATE.
-CREATE TABLE LG_001_PRCLIST (
-    LOGICALREF serial PRIMARY KEY,
-    CODE varchar(25),
-    CARDREF int NOT NULL,
-    PTYPE smallint NOT NULL,
-    UOMREF int NOT NULL DEFAULT 0,
-    PRICE float NOT NULL DEFAULT 0,
-    BEGDATE timestamp NOT NULL,
-    ENDDATE timestamp NOT NULL,
-    PRIORITY smallint NOT NULL DEFAULT 0
-);
-
--- Mixed packages: the package item ITEMREF holds AMOUNT of the item STOCKREF.
-CREATE TABLE LG_001_STCOMPLN (
-    LOGICALREF serial PRIMARY KEY,
-    ITEMREF int NOT NULL,
-    STOCKREF int NOT NULL,
-    AMOUNT float NOT NULL DEFAULT 0
-);
-
-CREATE TABLE LG_001_VARIANT (
-    LOGICALREF serial PRIMARY KEY,
-    ITEMREF int NOT NULL,
 CREATE TABLE LG_001_UNITSETL (
     LOGICALREF serial PRIMARY KEY,
     CODE varchar(25) NOT NULL,
@@ -378,24 +406,6 @@ CREATE TABLE LG_001_PROJECT (
     NAME varchar(201)
 );
 
--- The cost that the ERP keeps for an item in a warehouse (INVENNO; -1: all warehouses), per main
--- unit, as of DATE_.
-CREATE TABLE LG_001_01_STINVTOT (
-    LOGICALREF serial PRIMARY KEY,
-    STOCKREF int NOT NULL,
-    INVENNO smallint NOT NULL,
-    DATE_ timestamp NOT NULL,
-    AVGVALUE float NOT NULL DEFAULT 0
-);
-
--- The period's stock per item and warehouse in the item's main unit: the item lines' inputs
--- (IOCODE 1, 2) less their outputs (3, 4), cancelled lines left out.
-CREATE VIEW LV_001_01_GNTOTST AS
-SELECT STOCKREF, SOURCEINDEX AS INVENNO,
-    SUM(CASE WHEN IOCODE IN (1, 2) THEN 1 WHEN IOCODE IN (3, 4) THEN -1 ELSE 0 END * AMOUNT * UINFO1 / UINFO2) AS ONHAND
-FROM LG_001_01_STLINE
-WHERE LINETYPE = 0 AND CANCELLED = 0
-GROUP BY STOCKREF, SOURCEINDEX;
 CREATE TABLE LG_001_SECTORMAIN (
     LOGICALREF serial PRIMARY KEY,
     CODE varchar(25) NOT NULL,
