@@ -1,3 +1,5 @@
+using SOLRETOR.Logo.Filters;
+using SOLRETOR.Logo.Models;
 using SOLRETOR.Logo.Repositories;
 using SOLRETOR.Logo.Services;
 
@@ -26,6 +28,7 @@ namespace SOLRETOR.Logo
         public EkAlanRepository XT1015 => new(Database, "LG_XT1015_" + FirmaNo.ToString("000"));
 
         public SHIPINFORepository SHIPINFO => new(Database, FirmaNo);
+
         public ITEMSRepository ITEMS => new(Database, FirmaNo);
 
         public ITMUNITARepository ITMUNITA => new(Database, FirmaNo);
@@ -36,8 +39,38 @@ namespace SOLRETOR.Logo
 
         public PRCLISTRepository PRCLIST => new(Database, FirmaNo);
 
-        public FiltreliRepository<Models.LG_FFF_STCOMPLN, Filters.MalzemeKarmaKoliSayfaFiltre> STCOMPLN => new(Database, FirmaNo);
+        public FiltreliRepository<LG_FFF_STCOMPLN, MalzemeKarmaKoliSayfaFiltre> STCOMPLN => new(Database, FirmaNo);
 
-        public FiltreliRepository<Models.LG_FFF_VARIANT, Filters.VaryantSayfaFiltre> VARIANT => new(Database, FirmaNo);
+        public FiltreliRepository<LG_FFF_VARIANT, VaryantSayfaFiltre> VARIANT => new(Database, FirmaNo);
+
+        public SLSCLRELRepository SLSCLREL => new(Database, FirmaNo);
+
+        public Repository<LG_FFF_BNCARD> BNCARD => new(Database, FirmaNo);
+
+        public BANKACCRepository BANKACC => new(Database, FirmaNo);
+
+        public UNITBARCODERepository UNITBARCODE => new(Database, FirmaNo);
+
+        public Repository<LG_FFF_UNITSETF> UNITSETF => new(Database, FirmaNo);
+
+        public Repository<LG_FFF_UNITSETL> UNITSETL => new(Database, FirmaNo);
+
+        public Repository<LG_FFF_MARK> MARK => new(Database, FirmaNo);
+
+        public KodAdRepository<LG_FFF_EMCENTER> EMCENTER => new(Database, FirmaNo, "DEFINITION_");
+
+        public PAYPLANSRepository PAYPLANS => new(Database, FirmaNo);
+
+        public CHARSETRepository CHARSET => new(Database, FirmaNo);
+
+        public KodAdRepository<LG_FFF_PROJECT> PROJECT => new(Database, FirmaNo, "NAME");
+
+        public Repository<LG_FFF_SECTORMAIN> SECTORMAIN => new(Database, FirmaNo);
+
+        public Repository<LG_FFF_SECTORSUB> SECTORSUB => new(Database, FirmaNo);
+
+        public KodAdRepository<LG_FFF_KSCARD> KSCARD => new(Database, FirmaNo, "NAME");
+
+        public KodAdRepository<LG_FFF_SRVCARD> SRVCARD => new(Database, FirmaNo, "DEFINITION_");
     }
 }
