@@ -90,6 +90,7 @@ public class MalzemelerTests(Api api)
         Kart(id, FiyatKartiTuru.Satis, 15, "2024-01-01", "2024-12-31");
         var kart = Assert.Single(Liste(api.Get($"{U}/Fiyatlar?CARDREF={id}&PTYPE=1&TARIH=2024-05-01")));
         Assert.Equal(10, kart.GetProperty("price").GetDouble());
+        Assert.Equal(3, api.Get($"{U}/Fiyatlar?CARDREF={id}").GetProperty("toplamAdet").GetInt32());
     }
 
     [Fact]

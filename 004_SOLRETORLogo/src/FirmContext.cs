@@ -25,7 +25,7 @@ namespace SOLRETOR.Logo
 
         public CLCARDRepository CLCARD => new(Database, FirmaNo);
 
-        public EkAlanRepository XT1015 => new(Database, "LG_XT1015_" + FirmaNo.ToString("000"));
+        public EkAlanRepository XT1015 => new(Database, TabloAdi.Al("LG_XT1015_FFF", FirmaNo));
 
         public SHIPINFORepository SHIPINFO => new(Database, FirmaNo);
 
@@ -33,7 +33,7 @@ namespace SOLRETOR.Logo
 
         public ITMUNITARepository ITMUNITA => new(Database, FirmaNo);
 
-        public EkAlanRepository XT1001 => new(Database, $"LG_XT1001_{FirmaNo:000}");
+        public EkAlanRepository XT1001 => new(Database, TabloAdi.Al("LG_XT1001_FFF", FirmaNo));
 
         public CHARASGNRepository CHARASGN => new(Database, FirmaNo);
 

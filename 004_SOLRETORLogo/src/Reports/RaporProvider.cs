@@ -26,7 +26,7 @@ namespace SOLRETOR.Logo.Reports
             {
                 parametreler.AddDynamicParams(ek);
             }
-            return context.Database.Query<T>(sql.Replace("_FFF", $"_{context.FirmaNo:000}").Replace("_PP_", $"_{context.DonemNo:00}_"), parametreler);
+            return context.Database.Query<T>(TabloAdi.Al(sql, context.FirmaNo, context.DonemNo), parametreler);
         }
 
         protected bool Aralikta(BakiyeliRM satir) => Filter.BaslangicTarihi == null || satir.Tarih >= Filter.BaslangicTarihi;

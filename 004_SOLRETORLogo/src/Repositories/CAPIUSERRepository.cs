@@ -6,8 +6,6 @@ namespace SOLRETOR.Logo.Repositories
     public class CAPIUSERRepository(Database database) : Repository<L_CAPIUSER>(database)
     {
         public List<L_CAPIUSER> Bul(KullaniciFiltre filtre)
-            => Database.Query<L_CAPIUSER>(
-                "SELECT * FROM L_CAPIUSER WHERE (@NR IS NULL OR NR = @NR) AND (@NAME IS NULL OR NAME LIKE CONCAT('%', @NAME, '%')) ORDER BY LOGICALREF",
-                filtre);
+            => Listele("(@NR IS NULL OR NR = @NR) AND (@NAME IS NULL OR NAME LIKE CONCAT('%', @NAME, '%'))", filtre);
     }
 }

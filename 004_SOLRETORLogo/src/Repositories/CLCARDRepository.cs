@@ -35,6 +35,6 @@ namespace SOLRETOR.Logo.Repositories
         /// </summary>
         private string Hareketler(short donemNo)
             => "SELECT CLIENTREF, SUM(CASE WHEN SIGN = @Borc THEN AMOUNT ELSE 0 END) AS BORC, SUM(CASE WHEN SIGN = @Alacak THEN AMOUNT ELSE 0 END) AS ALACAK "
-                + $"FROM LG_{FirmaNo:000}_{donemNo:00}_CLFLINE WHERE CANCELLED = 0 GROUP BY CLIENTREF";
+                + $"FROM {Logo.TabloAdi.Al("LG_FFF_PP_CLFLINE", FirmaNo, donemNo)} WHERE CANCELLED = 0 GROUP BY CLIENTREF";
     }
 }

@@ -6,7 +6,7 @@ namespace SOLRETOR.Logo.Repositories
     public class CLRNUMSRepository(Database database, short firmaNo, short donemNo) : Repository<LG_FFF_PP_CLRNUMS>(database, firmaNo, donemNo)
     {
         public List<LG_FFF_PP_CLRNUMS> Bul(CariRiskBilgileriFiltre filtre)
-            => Database.Query<LG_FFF_PP_CLRNUMS>($"SELECT * FROM {TabloAdi} WHERE (@CLCARDREF IS NULL OR CLCARDREF = @CLCARDREF) ORDER BY LOGICALREF", filtre);
+            => Listele("(@CLCARDREF IS NULL OR CLCARDREF = @CLCARDREF)", filtre);
 
         public LG_FFF_PP_CLRNUMS CariIdIleBul(int cariId) => Bul(new() { CLCARDREF = cariId }).FirstOrDefault();
     }

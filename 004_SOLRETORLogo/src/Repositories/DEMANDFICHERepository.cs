@@ -10,7 +10,5 @@ namespace SOLRETOR.Logo.Repositories
 
         public void DurumGuncelle(int id, short durum)
             => Database.Execute($"UPDATE {TabloAdi} SET STATUS = @durum WHERE LOGICALREF = @id", new { id, durum });
-
-        public void Sil(int id) => Database.Execute($"DELETE FROM {TabloAdi} WHERE LOGICALREF = @id", new { id });
     }
 }

@@ -1,4 +1,3 @@
-using Dapper;
 using SOLRETOR.Logo.Filters;
 
 namespace SOLRETOR.Logo.Repositories
@@ -11,14 +10,13 @@ namespace SOLRETOR.Logo.Repositories
         public PagedDataTable Bul(EkAlanSayfaFiltre filtre)
         {
             var kaynak = $"{tabloAdi} WHERE (@PARLOGREF IS NULL OR PARLOGREF = @PARLOGREF)";
-            var parametreler = new DynamicParameters(filtre);
-            parametreler.Add("Atla", (filtre.SayfaNo - 1) * filtre.SatirLimiti);
+            var parametreler = filtre.Parametreler();
             return new PagedDataTable
             {
                 ToplamAdet = database.ExecuteScalar<int>($"SELECT COUNT(*) FROM {kaynak}", parametreler),
                 SatirLimiti = filtre.SatirLimiti,
                 SayfaNo = filtre.SayfaNo,
-                Data = database.QueryTable($"SELECT * FROM {kaynak} ORDER BY LOGICALREF OFFSET @Atla ROWS FETCH NEXT @SatirLimiti ROWS ONLY", parametreler)
+                Data = database.QueryTable($"SELECT * FROM {kaynak} ORDER BY LOGICALREF {SayfaFiltre.SayfaSecimi}", parametreler)
             };
         }
     }

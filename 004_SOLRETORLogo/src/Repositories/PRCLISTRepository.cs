@@ -6,7 +6,7 @@ namespace SOLRETOR.Logo.Repositories
     public class PRCLISTRepository(Database database, short firmaNo) : Repository<LG_FFF_PRCLIST>(database, firmaNo)
     {
         private const string Kosul = "(@CARDREF IS NULL OR CARDREF = @CARDREF) AND (@PTYPE IS NULL OR PTYPE = @PTYPE) " +
-            "AND (@PRIORITY IS NULL OR PRIORITY = @PRIORITY) AND (@TARIH IS NULL OR (BEGDATE <= @TARIH AND ENDDATE >= @TARIH))";
+            "AND (@PRIORITY IS NULL OR PRIORITY = @PRIORITY) AND ((BEGDATE <= @TARIH AND ENDDATE >= @TARIH) OR @TARIH IS NULL)";
 
         private const string AnaBirimFiyati = "PRICE * COALESCE(U.CONVFACT2 / U.CONVFACT1, 1)";
 

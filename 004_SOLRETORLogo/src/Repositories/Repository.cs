@@ -1,12 +1,10 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Reflection;
-using Dapper;
 
 namespace SOLRETOR.Logo.Repositories
 {
     /// <summary>
-    /// Reads and writes the table named after T: LG_FFF_X is LG_{firm:000}_X, LG_FFF_PP_X and
-    /// LV_FFF_PP_X put _{period:00}_ after the firm, L_X and LG_X are used as they are.
+    /// Reads and writes the table named after T, as TabloAdi names it.
     /// </summary>
     public class Repository<T> where T : class
     {
@@ -27,7 +25,7 @@ namespace SOLRETOR.Logo.Repositories
             TabloAdi = Tablo(typeof(T).Name);
         }
 
-        protected string Tablo(string ad) => ad.Replace("_FFF", $"_{FirmaNo:000}").Replace("_PP_", $"_{DonemNo:00}_");
+        protected string Tablo(string ad) => Logo.TabloAdi.Al(ad, FirmaNo, DonemNo);
 
         public List<T> Listele() => Database.Query<T>($"SELECT * FROM {TabloAdi} ORDER BY LOGICALREF");
 
@@ -38,6 +36,8 @@ namespace SOLRETOR.Logo.Repositories
             int id = Database.Insert(TabloAdi, Kolonlar.Select(x => x.Name), kayit);
             typeof(T).GetProperty("LOGICALREF").SetValue(kayit, id);
         }
+
+        public void Sil(int id) => Database.Execute($"DELETE FROM {TabloAdi} WHERE LOGICALREF = @id", new { id });
 
         public void Guncelle(T kayit)
         {
@@ -54,15 +54,13 @@ namespace SOLRETOR.Logo.Repositories
 
         protected SayfaListe<TSatir> SayfaBul<TSatir>(SayfaFiltre filtre, string secim, string kaynak, string siralama, object ekParametreler = null)
         {
-            var parametreler = new DynamicParameters(filtre);
-            parametreler.AddDynamicParams(ekParametreler);
-            parametreler.Add("Atla", (filtre.SayfaNo - 1) * filtre.SatirLimiti);
+            var parametreler = filtre.Parametreler(ekParametreler);
             return new SayfaListe<TSatir>
             {
                 ToplamAdet = Database.ExecuteScalar<int>($"SELECT COUNT(*) FROM {kaynak}", parametreler),
                 SatirLimiti = filtre.SatirLimiti,
                 SayfaNo = filtre.SayfaNo,
-                Data = Database.Query<TSatir>($"SELECT {secim} FROM {kaynak} ORDER BY {siralama} OFFSET @Atla ROWS FETCH NEXT @SatirLimiti ROWS ONLY", parametreler)
+                Data = Database.Query<TSatir>($"SELECT {secim} FROM {kaynak} ORDER BY {siralama} {SayfaFiltre.SayfaSecimi}", parametreler)
             };
         }
 

@@ -9,6 +9,6 @@ namespace SOLRETOR.Logo.Repositories
             => SayfaBul(filtre, "(@CLIENTREF IS NULL OR CLIENTREF = @CLIENTREF) AND (@CODE IS NULL OR CODE LIKE CONCAT('%', @CODE, '%'))");
 
         public List<LG_FFF_SHIPINFO> CariKartIdIleBul(int cariKartId)
-            => Database.Query<LG_FFF_SHIPINFO>($"SELECT * FROM {TabloAdi} WHERE CLIENTREF = @cariKartId ORDER BY LOGICALREF", new { cariKartId });
+            => Listele("CLIENTREF = @cariKartId", new { cariKartId });
     }
 }

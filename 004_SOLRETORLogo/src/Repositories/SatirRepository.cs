@@ -7,11 +7,9 @@ namespace SOLRETOR.Logo.Repositories
         : Repository<T>(database, firmaNo, donemNo) where T : class
     {
         public List<T> BaslikIleListele(int baslikId)
-            => Database.Query<T>($"SELECT * FROM {TabloAdi} WHERE {baslikKolonu} = @baslikId ORDER BY LOGICALREF", new { baslikId });
+            => Listele($"{baslikKolonu} = @baslikId", new { baslikId });
 
         public void BaslikIleSil(int baslikId)
             => Database.Execute($"DELETE FROM {TabloAdi} WHERE {baslikKolonu} = @baslikId", new { baslikId });
-
-        public void Sil(int id) => Database.Execute($"DELETE FROM {TabloAdi} WHERE LOGICALREF = @id", new { id });
     }
 }

@@ -13,16 +13,16 @@ namespace SOLRETOR.Logo.Services
 
         private const string MalzemeSatiri = "STOCKREF = @malzemeId AND LINETYPE = @satirTuru AND CANCELLED = 0 AND AMOUNT > 0";
 
-        private string STLINE => Tablo("STLINE");
+        private string STLINE => Tablo("LG_FFF_PP_STLINE");
 
-        private string Tablo(string ad) => $"LG_{context.FirmaNo:000}_{context.DonemNo:00}_{ad}";
+        private string Tablo(string ad) => TabloAdi.Al(ad, context.FirmaNo, context.DonemNo);
 
         /// <summary>
         /// The cost that the ERP keeps for the item, in the warehouse when one is given.
         /// </summary>
         public MaliyetSonuc ERPMaliyetiAl(int malzemeId, int birimId, short? ambarNo)
             => Sonuc(context.Database.QueryFirstOrDefault<double?>(
-                $"SELECT AVGVALUE FROM {Tablo("STINVTOT")} WHERE STOCKREF = @malzemeId AND INVENNO = @ambar ORDER BY DATE_ DESC, LOGICALREF DESC",
+                $"SELECT AVGVALUE FROM {Tablo("LG_FFF_PP_STINVTOT")} WHERE STOCKREF = @malzemeId AND INVENNO = @ambar ORDER BY DATE_ DESC, LOGICALREF DESC",
                 new { malzemeId, ambar = ambarNo ?? -1 }), malzemeId, birimId);
 
         public MaliyetSonuc SatinAlmaFiyatKartiMaliyetiAl(int malzemeId, int birimId, DateTime tarih, short? oncelik, short? siralama)
