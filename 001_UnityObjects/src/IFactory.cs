@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace UnityObjects
@@ -6,13 +5,6 @@ namespace UnityObjects
 	[TypeLibType(4160)]
 	public interface IFactory
 	{
-		[DispId(7)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		bool Post();
-
-		[DispId(8)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		bool Delete();
 	}
 
 	public interface Factory : IFactory

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace UnityObjects
@@ -6,13 +5,6 @@ namespace UnityObjects
 	[TypeLibType(4160)]
 	public interface IFactoryDivision
 	{
-		[DispId(6)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		bool Post();
-
-		[DispId(7)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		bool Delete();
 	}
 
 	public interface FactoryDivision : IFactoryDivision

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace UnityObjects
@@ -6,22 +5,6 @@ namespace UnityObjects
 	[TypeLibType(4160)]
 	public interface IFields
 	{
-		[DispId(0)]
-		Field this[[In] int index]
-		{
-			[DispId(0)]
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-			[return: MarshalAs(UnmanagedType.Interface)]
-			get;
-		}
-
-		[DispId(503)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		bool Delete([In] int index);
-
-		[DispId(504)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Clear();
 	}
 
 	public interface Fields : IFields

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace UnityObjects
@@ -6,9 +5,6 @@ namespace UnityObjects
 	[TypeLibType(4160)]
 	public interface IFirmParameters
 	{
-		[DispId(63)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		bool Post();
 	}
 
 	public interface FirmParameters : IFirmParameters

@@ -12,18 +12,10 @@ namespace SOLRETOR.Logo
         public static class StokHareketTuru
         {
             public const short SatinAlma = 1;
-            public const short PerakendeSatisIade = 2;
-            public const short ToptanSatisIade = 3;
-            public const short SatinAlmaIade = 6;
             public const short PerakendeSatis = 7;
             public const short ToptanSatis = 8;
-            public const short Fire = 11;
-            public const short Sarf = 12;
             public const short UretimdenGiris = 13;
-            public const short Devir = 14;
             public const short AmbarTransferi = 25;
-            public const short SayimFazlasi = 50;
-            public const short SayimEksigi = 51;
         }
 
         /// <summary>
@@ -35,10 +27,8 @@ namespace SOLRETOR.Logo
             public const short PerakendeSatisIade = 2;
             public const short ToptanSatisIade = 3;
             public const short AlinanHizmet = 4;
-            public const short SatinAlmaIade = 6;
             public const short PerakendeSatis = 7;
             public const short ToptanSatis = 8;
-            public const short VerilenHizmet = 9;
         }
 
         /// <summary>
@@ -62,15 +52,6 @@ namespace SOLRETOR.Logo
         }
 
         /// <summary>
-        /// ORFICHE.TRCODE and ORFLINE.TRCODE.
-        /// </summary>
-        public static class SiparisTuru
-        {
-            public const short SatinAlma = 1;
-            public const short Satis = 2;
-        }
-
-        /// <summary>
         /// CLFLINE.TRCODE, and CLFICHE.TRCODE of the customer slip that holds the line. An
         /// invoice's movement takes 30 plus the invoice's kind.
         /// </summary>
@@ -78,10 +59,6 @@ namespace SOLRETOR.Logo
         {
             public const short NakitTahsilat = 1;
             public const short NakitOdeme = 2;
-            public const short BorcDekontu = 3;
-            public const short AlacakDekontu = 4;
-            public const short Virman = 5;
-            public const short Acilis = 14;
             public const short Fatura = 30;
         }
 
