@@ -13,9 +13,6 @@ namespace SOLRETOR.Logo.Repositories
 
         public SayfaListe<LG_FFF_CLCARD> Bul(CariSayfaFiltre filtre) => SayfaBul(filtre, Kosul);
 
-        public LG_FFF_CLCARD KodIleBul(string kod)
-            => Database.QueryFirstOrDefault<LG_FFF_CLCARD>($"SELECT * FROM {TabloAdi} WHERE CODE = @kod", new { kod });
-
         public SayfaListe<Cari> ViewBul(short donemNo, CariSayfaFiltre filtre)
             => SayfaBul<Cari>(filtre, "C.*, COALESCE(H.BORC, 0) AS BORC, COALESCE(H.ALACAK, 0) AS ALACAK, COALESCE(H.BORC - H.ALACAK, 0) AS BAKIYE",
                 $"{TabloAdi} C LEFT JOIN ({Hareketler(donemNo)}) H ON H.CLIENTREF = C.LOGICALREF WHERE {Kosul}", "C.LOGICALREF", Yonler);

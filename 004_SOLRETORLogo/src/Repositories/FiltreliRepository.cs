@@ -13,6 +13,6 @@ namespace SOLRETOR.Logo.Repositories
             .GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
             .Select(p => $"(@{p.Name} IS NULL OR {p.Name} = @{p.Name})"));
 
-        public SayfaListe<T> Bul(TFiltre filtre) => SayfaBul<T>(filtre, "*", $"{TabloAdi} WHERE {Kosul}", siralama);
+        public SayfaListe<T> Bul(TFiltre filtre) => SayfaBul(filtre, Kosul, siralama);
     }
 }

@@ -8,8 +8,5 @@ namespace SOLRETOR.Logo.Repositories
         public SayfaListe<LG_FFF_ITEMS> Bul(MalzemeSayfaFiltre filtre)
             => SayfaBul(filtre, "(@CODE IS NULL OR CODE LIKE CONCAT(@CODE, '%')) AND (@NAME IS NULL OR NAME LIKE CONCAT('%', @NAME, '%')) " +
                 "AND (@SPECODE IS NULL OR SPECODE = @SPECODE) AND (@STGRPCODE IS NULL OR STGRPCODE = @STGRPCODE)");
-
-        public LG_FFF_ITEMS KodIleBul(string kod)
-            => Database.QueryFirstOrDefault<LG_FFF_ITEMS>($"SELECT * FROM {TabloAdi} WHERE CODE = @kod", new { kod });
     }
 }

@@ -31,6 +31,11 @@ namespace SOLRETOR.Logo.Repositories
 
         public T IdIleBul(int id) => Database.QueryFirstOrDefault<T>($"SELECT * FROM {TabloAdi} WHERE LOGICALREF = @id", new { id });
 
+        /// <summary>
+        /// The card whose CODE is kod, for the tables that have one.
+        /// </summary>
+        public T KodIleBul(string kod) => Database.QueryFirstOrDefault<T>($"SELECT * FROM {TabloAdi} WHERE CODE = @kod", new { kod });
+
         public void Ekle(T kayit)
         {
             int id = Database.Insert(TabloAdi, Kolonlar.Select(x => x.Name), kayit);
@@ -49,8 +54,8 @@ namespace SOLRETOR.Logo.Repositories
         /// The rows of this table that meet the condition, a page at a time. The filter's properties
         /// are the query's parameters.
         /// </summary>
-        protected SayfaListe<T> SayfaBul(SayfaFiltre filtre, string kosul)
-            => SayfaBul<T>(filtre, "*", $"{TabloAdi} WHERE {kosul}", "LOGICALREF");
+        protected SayfaListe<T> SayfaBul(SayfaFiltre filtre, string kosul, string siralama = "LOGICALREF")
+            => SayfaBul<T>(filtre, "*", $"{TabloAdi} WHERE {kosul}", siralama);
 
         protected SayfaListe<TSatir> SayfaBul<TSatir>(SayfaFiltre filtre, string secim, string kaynak, string siralama, object ekParametreler = null)
         {
