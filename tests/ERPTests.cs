@@ -1,3 +1,4 @@
+using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
 
@@ -8,7 +9,7 @@ public class ERPTests(Api api)
     public async Task LogsInOrTellsWhichCheckFailed()
     {
         api.Db.Execute("INSERT INTO L_CAPIUSER (NR, NAME, PASSWORD) VALUES (1, 'LOGO', 'LOGO')");
-        Assert.Equal("success", await api.Istemci().GetStringAsync("/ERP/Firmalar/1/Donemler/1"));
+        Assert.Equal("success", await api.CreateClient().GetStringAsync("/ERP/Firmalar/1/Donemler/1"));
         Assert.Equal("2 -> Firm 999 does not exist.", await api.Istemci().GetStringAsync("/ERP/Firmalar/999/Donemler/1"));
     }
 
@@ -20,6 +21,7 @@ public class ERPTests(Api api)
         api.Db.Execute("INSERT INTO LG_001_01_DEMANDLINE (DEMANDFICHEREF) VALUES (@talep)", new { talep });
         int fis = api.Db.ExecuteScalar<int>("INSERT INTO LG_001_01_EMFICHE DEFAULT VALUES RETURNING LOGICALREF");
 
+        Assert.Equal(HttpStatusCode.Unauthorized, api.CreateClient().PatchAsync($"/ERP/Firmalar/1/Donemler/1/TalepFisleri/{talep}/Kaydet", null).Result.StatusCode);
         Assert.True(Kaydet($"TalepFisleri/{talep}").GetProperty("success").GetBoolean());
         Assert.NotNull(api.Db.ExecuteScalar<DateTime?>("SELECT CAPIBLOCK_MODIFIEDDATE FROM LG_001_01_DEMANDFICHE WHERE LOGICALREF = @talep", new { talep }));
         Assert.Equal(1, Kaydet("TalepFisleri/0").GetProperty("code").GetInt32());

@@ -1,10 +1,13 @@
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
+using SOLRETOR.LObject.API.Attributes;
 using SOLRETOR.LObject.API.Core;
 using SOLRETOR.LObject.API.Models;
 using System;
 using UnityObjects;
 namespace SOLRETOR.LObject.API.Controllers;
+[RequireApiKey]
 [ApiController]
 [Route("[controller]")]
 public class ERPController(ILogger<ERPController> logger) : ControllerBase, IDisposable
@@ -13,6 +16,8 @@ public class ERPController(ILogger<ERPController> logger) : ControllerBase, IDis
     private static readonly object _lockObject = new();
     private readonly ILogger<ERPController> _logger = logger;
 
+    // The settings tool's "Test" opens this login test in a browser, which sends no key.
+    [AllowAnonymous]
     [HttpGet("Firmalar/{firmaNo}/Donemler/{donemNo}")]
     public string Login(int firmaNo, int donemNo)
     {

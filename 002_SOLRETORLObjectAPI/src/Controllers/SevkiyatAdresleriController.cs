@@ -67,6 +67,11 @@ namespace SOLRETOR.LObject.API.Controllers
         [HttpPut("{id}")]
         public ActionResult Guncelle(int id, [FromBody] LG_FFF_SHIPINFO sevkiyatAdresi)
         {
+            if (string.IsNullOrWhiteSpace(sevkiyatAdresi.CODE))
+            {
+                return BadRequest("Sevkiyat adresi kodu boş olamaz.");
+            }
+
             // The stored row supplies the fields that the request body may not change.
             LG_FFF_SHIPINFO kayitliSevkiyatAdresi = FirmContext.SHIPINFO.IdIleBul(id);
             if (kayitliSevkiyatAdresi == null)
