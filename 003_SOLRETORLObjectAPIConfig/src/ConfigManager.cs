@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace SOLRETOR.LObject.API.Config
 {
@@ -93,35 +94,34 @@ namespace SOLRETOR.LObject.API.Config
                 }
                 else if (line.Contains("\"ApiKey\":"))
                 {
-                    // WriteFile doubles every backslash so the JSON stays valid, and each read
-                    // halves them again. For example, ".\SQLEXPRESS" is stored as ".\\SQLEXPRESS".
-                    ApiKey = line.Split('"')[3].Replace("\\\\", "\\");
+                    // WriteFile doubles every backslash and writes a double quote as \u0022 so the
+                    // JSON stays valid, and each read undoes it. For example, ".\SQLEXPRESS" is
+                    // stored as ".\\SQLEXPRESS".
+                    ApiKey = Regex.Unescape(line.Split('"')[3]);
                 }
                 else if (line.Contains("\"Username\":"))
                 {
-                    KullaniciAdi = line.Split('"')[3].Replace("\\\\", "\\");
+                    KullaniciAdi = Regex.Unescape(line.Split('"')[3]);
                 }
                 else if (line.Contains("\"Password\":"))
                 {
                     // The connection string holds "Password=", not "\"Password\":", so only the
                     // ERP line matches here.
-                    KullaniciParola = line.Split('"')[3].Replace("\\\\", "\\");
+                    KullaniciParola = Regex.Unescape(line.Split('"')[3]);
                 }
                 else if (line.Contains("\"Logo\""))
                 {
                     // Everything after the first colon is the quoted connection string followed by
-                    // a comma. Trimming the quotes and comma leaves the raw value for
-                    // SqlConnectionStringBuilder.
-                    var val = line.Substring(line.IndexOf(":", StringComparison.Ordinal) + 1)
-                        .Trim().Trim().Trim('"').TrimEnd(',');
+                    // a comma. Trimming the quotes and comma and undoing the JSON escapes leaves the
+                    // raw value for SqlConnectionStringBuilder.
+                    var val = Regex.Unescape(line.Substring(line.IndexOf(":", StringComparison.Ordinal) + 1)
+                        .Trim().Trim().Trim('"').TrimEnd(','));
                     SqlConnectionStringBuilder csb = new SqlConnectionStringBuilder(val);
 
-                    // The builder does not undo JSON escaping, so doubled backslashes are
-                    // collapsed after parsing.
-                    LogoSqlDataSource = csb.DataSource.Replace("\\\\", "\\");
-                    LogoSqlInitialCatalog = csb.InitialCatalog.Replace("\\\\", "\\");
-                    LogoSqlUserId = csb.UserID.Replace("\\\\", "\\");
-                    LogoSqlPassword = csb.Password.Replace("\\\\", "\\");
+                    LogoSqlDataSource = csb.DataSource;
+                    LogoSqlInitialCatalog = csb.InitialCatalog;
+                    LogoSqlUserId = csb.UserID;
+                    LogoSqlPassword = csb.Password;
                 }
             }
         }
@@ -138,19 +138,25 @@ namespace SOLRETOR.LObject.API.Config
 
         public void WriteFile()
         {
-            // TrustServerCertificate=True is always written, whatever the file held before.
-            var logoValue =
-                $"Data Source={LogoSqlDataSource}; Initial Catalog={LogoSqlInitialCatalog}; User Id={LogoSqlUserId}; Password={LogoSqlPassword}; TrustServerCertificate=True;";
+            // TrustServerCertificate=True is always written, whatever the file held before. The
+            // builder quotes a value that holds ';' or '='.
+            var logoValue = new SqlConnectionStringBuilder {
+                DataSource = LogoSqlDataSource,
+                InitialCatalog = LogoSqlInitialCatalog,
+                UserID = LogoSqlUserId,
+                Password = LogoSqlPassword,
+                TrustServerCertificate = true
+            }.ConnectionString;
 
             // The whole file is rebuilt from Template, so any hand edits outside these
             // placeholders are replaced on every save.
             var newFile = Template
                 .Replace("<PORT>", Port.ToString())
-                .Replace("<API_KEY>", ApiKey.Replace("\\", "\\\\"))
-                .Replace("<KULLANICI_AD>", KullaniciAdi.Replace("\\", "\\\\"))
-                .Replace("<KULLANICI_PAROLA>", KullaniciParola.Replace("\\", "\\\\"))
-                .Replace("<LOGO_CS>", logoValue.Replace("\\", "\\\\"))
-                .Replace("<LOG_DOSYASI>", LogDoyasi.Replace("\\", "\\\\"));
+                .Replace("<API_KEY>", ApiKey.Replace("\\", "\\\\").Replace("\"", "\\u0022"))
+                .Replace("<KULLANICI_AD>", KullaniciAdi.Replace("\\", "\\\\").Replace("\"", "\\u0022"))
+                .Replace("<KULLANICI_PAROLA>", KullaniciParola.Replace("\\", "\\\\").Replace("\"", "\\u0022"))
+                .Replace("<LOGO_CS>", logoValue.Replace("\\", "\\\\").Replace("\"", "\\u0022"))
+                .Replace("<LOG_DOSYASI>", LogDoyasi.Replace("\\", "\\\\").Replace("\"", "\\u0022"));
 
             File.WriteAllText(_filePath, newFile);
         }

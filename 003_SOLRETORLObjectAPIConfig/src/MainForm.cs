@@ -12,6 +12,7 @@ namespace SOLRETOR.LObject.API.Config
     {
         private const string SERVICE_NAME = "SOLRETOR_LObject_API";
         private const string CONFIG_FILE_NAME = "appsettings.json";
+        private static readonly TimeSpan SERVICE_TIMEOUT = TimeSpan.FromSeconds(30);
 
         private readonly ServiceController _serviceController;
         private readonly Timer _timer;
@@ -83,9 +84,10 @@ namespace SOLRETOR.LObject.API.Config
             try {
                 if (_serviceController.Status == ServiceControllerStatus.Running) {
                     _serviceController.Stop();
-                    // WaitForStatus has no timeout here, so the UI thread blocks until the service
-                    // reaches Stopped. The same applies when waiting for Running.
-                    _serviceController.WaitForStatus(ServiceControllerStatus.Stopped);
+                    // The UI thread blocks until the service reaches Stopped, or at most
+                    // SERVICE_TIMEOUT, after which the error is shown. The same applies when waiting
+                    // for Running, so a service that fails during startup does not hang the form.
+                    _serviceController.WaitForStatus(ServiceControllerStatus.Stopped, SERVICE_TIMEOUT);
                 }
                 else if (_serviceController.Status == ServiceControllerStatus.Stopped) {
                     // Reloads the settings file before starting, which discards any unsaved edits
@@ -94,7 +96,7 @@ namespace SOLRETOR.LObject.API.Config
                     InitializeComponents();
 
                     _serviceController.Start();
-                    _serviceController.WaitForStatus(ServiceControllerStatus.Running);
+                    _serviceController.WaitForStatus(ServiceControllerStatus.Running, SERVICE_TIMEOUT);
                 }
             }
             catch (Exception ex) {
@@ -124,7 +126,9 @@ namespace SOLRETOR.LObject.API.Config
             _config.KullaniciParola = tbPassword.Text;
 
             _config.LogoSqlDataSource = tbDataSource.Text;
-            _config.LogoSqlInitialCatalog = cbInitialCatalog.Text;
+            // With no database list (no server reached) the combo box text is empty, and the saved
+            // catalog is kept.
+            _config.LogoSqlInitialCatalog = string.IsNullOrEmpty(cbInitialCatalog.Text) ? _config.LogoSqlInitialCatalog : cbInitialCatalog.Text;
             _config.LogoSqlUserId = tbDbUserId.Text;
             _config.LogoSqlPassword = tbDbPassword.Text;
 
@@ -144,10 +148,17 @@ namespace SOLRETOR.LObject.API.Config
             miSave.Enabled = false;
 
             // Status is cached by ServiceController, so without Refresh the tick would keep
-            // showing the old state.
-            _serviceController.Refresh();
-
-            var statusValue = _serviceController.Status;
+            // showing the old state. Status throws when the service is not installed; the menu then
+            // stays locked and the error is shown as the state.
+            ServiceControllerStatus statusValue;
+            try {
+                _serviceController.Refresh();
+                statusValue = _serviceController.Status;
+            }
+            catch (InvalidOperationException ex) {
+                lblInfo.Text = "Durum: " + ex.Message;
+                return;
+            }
             var status = "";
 
             switch (statusValue) {

@@ -34,9 +34,13 @@ namespace System.ServiceProcess
             _process.Kill();
         }
 
-        public void WaitForStatus(ServiceControllerStatus desired) {
-            while (Status != desired)
+        public void WaitForStatus(ServiceControllerStatus desired, TimeSpan timeout) {
+            var deadline = DateTime.UtcNow + timeout;
+            while (Status != desired) {
+                if (DateTime.UtcNow >= deadline)
+                    throw new TimeoutException($"{_name}: the service did not reach {desired} within {timeout}.");
                 Thread.Sleep(250);
+            }
         }
 
         public void Dispose() {
