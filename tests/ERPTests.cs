@@ -14,14 +14,14 @@ public class ERPTests(Api api)
     }
 
     [Fact]
-    public void ResavesASlipOrReportsTheError()
+    public async Task ResavesASlipOrReportsTheError()
     {
         api.Db.Execute("INSERT INTO L_CAPIUSER (NR, NAME, PASSWORD) VALUES (1, 'LOGO', 'LOGO')");
         int talep = api.Db.ExecuteScalar<int>("INSERT INTO LG_001_01_DEMANDFICHE (FICHENO) VALUES (@kod) RETURNING LOGICALREF", new { kod = Api.Kod() });
         api.Db.Execute("INSERT INTO LG_001_01_DEMANDLINE (DEMANDFICHEREF) VALUES (@talep)", new { talep });
         int fis = api.Db.ExecuteScalar<int>("INSERT INTO LG_001_01_EMFICHE DEFAULT VALUES RETURNING LOGICALREF");
 
-        Assert.Equal(HttpStatusCode.Unauthorized, api.CreateClient().PatchAsync($"/ERP/Firmalar/1/Donemler/1/TalepFisleri/{talep}/Kaydet", null).Result.StatusCode);
+        Assert.Equal(HttpStatusCode.Unauthorized, (await api.CreateClient().PatchAsync($"/ERP/Firmalar/1/Donemler/1/TalepFisleri/{talep}/Kaydet", null)).StatusCode);
         Assert.True(Kaydet($"TalepFisleri/{talep}").GetProperty("success").GetBoolean());
         Assert.NotNull(api.Db.ExecuteScalar<DateTime?>("SELECT CAPIBLOCK_MODIFIEDDATE FROM LG_001_01_DEMANDFICHE WHERE LOGICALREF = @talep", new { talep }));
         Assert.Equal(1, Kaydet("TalepFisleri/0").GetProperty("code").GetInt32());
