@@ -25,7 +25,7 @@ public class Api : WebApplicationFactory<SistemController>
     public Database Db { get; } = new(Environment.GetEnvironmentVariable("ConnectionStrings__Logo"));
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
-        => builder.UseSolutionRelativeContentRoot("002_SOLRETORLObjectAPI");
+        => builder.UseSolutionRelativeContentRoot("SOLRETOR.LObject.API");
 
     public HttpClient Istemci()
     {
