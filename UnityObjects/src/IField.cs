@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace UnityObjects
 {
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IField
 	{
 	}

@@ -9,7 +9,7 @@ namespace UnityObjects
 	/// ids must match the type library.
 	/// </summary>
 	[Guid("CDD576F5-EF42-4182-9474-4E9CD432D60E")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IUser : ICollectionItem
 	{

@@ -8,7 +8,7 @@ namespace UnityObjects
 	/// Option reads and writes are keyed by a user number passed as a short.
 	/// </summary>
 	[Guid("5C5ABF50-FFDF-4EEC-A006-D15CB0AFAFE9")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IUserOptions
 	{

@@ -9,7 +9,7 @@ namespace UnityObjects
 	/// late-bound callers reaches get_Item.
 	/// </summary>
 	[Guid("B041414A-5D06-416D-AEF4-25C083A74F66")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IUsers : ICollection
 	{

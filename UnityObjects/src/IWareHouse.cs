@@ -9,7 +9,7 @@ namespace UnityObjects
 	/// so they cannot be shared across item types.
 	/// </summary>
 	[Guid("A32AB9DF-8A65-4128-99BE-E9AE2F3EBB66")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IWareHouse : ICollectionItem
 	{

@@ -9,7 +9,7 @@ namespace UnityObjects
 	/// collection.
 	/// </summary>
 	[Guid("49BA2103-5177-4AEB-ADE3-62ADEE0B9117")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IWareHouses : ICollection
 	{

@@ -9,7 +9,7 @@ namespace UnityObjects
 	/// failure is not reported through the return value.
 	/// </summary>
 	[Guid("E2A9B02C-F8AF-4368-8FBA-B9244DCFC359")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IWorkOrdLists
 	{

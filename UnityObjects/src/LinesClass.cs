@@ -10,7 +10,7 @@ namespace UnityObjects
 	/// </summary>
 	[Guid("2CEC70DC-2946-4BAB-8906-8C601391BEAB")]
 	[ClassInterface(ClassInterfaceType.None)]
-	[TypeLibType(2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]
 	public class LinesClass : ILines, Lines
 	{

@@ -7,7 +7,7 @@ namespace UnityObjects
 	/// Coclass for helper routines. Several members return VARIANTs as object, so the caller must
 	/// cast the result.
 	/// </summary>
-	[TypeLibType(18)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden)]
 	[Guid("89CCA981-208B-11D2-A4E4-008048EE323D")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]

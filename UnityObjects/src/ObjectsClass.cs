@@ -10,7 +10,7 @@ namespace UnityObjects
 	/// </summary>
 	[Guid("C0EA3CB4-DC77-4ED4-93F0-92AE2CCF8243")]
 	[ClassInterface(ClassInterfaceType.None)]
-	[TypeLibType(2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]
 	public class ObjectsClass : IObjects, Objects
 	{

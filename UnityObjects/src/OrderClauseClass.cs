@@ -9,7 +9,7 @@ namespace UnityObjects
 	/// a SortOrderType.
 	/// </summary>
 	[Guid("9E583CAC-8FB5-4828-BA30-AD26345472B6")]
-	[TypeLibType(2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
 	public class OrderClauseClass : IOrderClause, OrderClause

@@ -10,7 +10,7 @@ namespace UnityObjects
 	/// </summary>
 	[Guid("5E3F272A-389B-43E8-9E85-38945F89B24A")]
 	[ClassInterface(ClassInterfaceType.None)]
-	[TypeLibType(2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]
 	public class PeriodClass : IPeriod, Period
 	{

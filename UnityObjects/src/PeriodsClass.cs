@@ -8,7 +8,7 @@ namespace UnityObjects
 	/// Period collection. Item uses DispId 0, making it the default member for late-bound indexing.
 	/// </summary>
 	[Guid("6C321BCA-6C16-4B2E-B88A-0D917EB91F29")]
-	[TypeLibType(2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
 	public class PeriodsClass : IPeriods, Periods
