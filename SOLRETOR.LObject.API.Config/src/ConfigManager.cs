@@ -10,7 +10,7 @@ namespace SOLRETOR.LObject.API.Config
         public const string Template = "{\r\n" +
                                        "  \"Kestrel\": {\r\n" +
                                        "    \"EndPoints\": {\r\n" +
-                                       "      \"Htt\": {\r\n" +
+                                       "      \"Http\": {\r\n" +
                                        "        \"Url\": \"http://0.0.0.0:<PORT>\"\r\n" +
                                        "      }\r\n" +
                                        "    }\r\n" +
@@ -54,7 +54,7 @@ namespace SOLRETOR.LObject.API.Config
         public string ApiKey { get; set; }
         public string KullaniciAdi { get; set; }
         public string KullaniciParola { get; set; }
-        public string LogDoyasi { get; set; }
+        public string LogDosyasi { get; set; }
         public string LogoSqlDataSource { get; set; }
         public string LogoSqlInitialCatalog { get; set; }
         public string LogoSqlUserId { get; set; }
@@ -69,7 +69,7 @@ namespace SOLRETOR.LObject.API.Config
             ApiKey = string.Empty;
             KullaniciAdi = "LOGO";
             KullaniciParola = "LOGO";
-            LogDoyasi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "log.txt");
+            LogDosyasi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "log.txt");
             LogoSqlDataSource = ".";
             LogoSqlInitialCatalog = "LOGO";
             LogoSqlUserId = "sa";
@@ -84,8 +84,8 @@ namespace SOLRETOR.LObject.API.Config
         {
             // This throws if the file is missing; ReadFileIfExists is the variant that keeps the
             // defaults.
-            var confIm = File.ReadAllLines(_filePath);
-            foreach (var line in confIm)
+            var lines = File.ReadAllLines(_filePath);
+            foreach (var line in lines)
             {
                 if (line.Contains("\"Url\":"))
                 {
@@ -115,7 +115,7 @@ namespace SOLRETOR.LObject.API.Config
                     // a comma. Trimming the quotes and comma and undoing the JSON escapes leaves the
                     // raw value for SqlConnectionStringBuilder.
                     var val = Regex.Unescape(line.Substring(line.IndexOf(":", StringComparison.Ordinal) + 1)
-                        .Trim().Trim().Trim('"').TrimEnd(','));
+                        .Trim().Trim('"').TrimEnd(','));
                     SqlConnectionStringBuilder csb = new SqlConnectionStringBuilder(val);
 
                     LogoSqlDataSource = csb.DataSource;
@@ -156,7 +156,7 @@ namespace SOLRETOR.LObject.API.Config
                 .Replace("<KULLANICI_AD>", KullaniciAdi.Replace("\\", "\\\\").Replace("\"", "\\u0022"))
                 .Replace("<KULLANICI_PAROLA>", KullaniciParola.Replace("\\", "\\\\").Replace("\"", "\\u0022"))
                 .Replace("<LOGO_CS>", logoValue.Replace("\\", "\\\\").Replace("\"", "\\u0022"))
-                .Replace("<LOG_DOSYASI>", LogDoyasi.Replace("\\", "\\\\").Replace("\"", "\\u0022"));
+                .Replace("<LOG_DOSYASI>", LogDosyasi.Replace("\\", "\\\\").Replace("\"", "\\u0022"));
 
             File.WriteAllText(_filePath, newFile);
         }

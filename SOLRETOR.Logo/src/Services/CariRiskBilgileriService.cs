@@ -6,7 +6,7 @@ namespace SOLRETOR.Logo.Services
     /// <summary>
     /// Writes a customer's risk record of the period, adding it when the customer has none yet.
     /// </summary>
-    public class CariRiskBilgileri(PeriodContext context)
+    public class CariRiskBilgileriService(PeriodContext context)
     {
         public void CariRiskBilgileriniGuncelle(int id, CariRiskBilgileriniGuncelleDto dto)
             => Kaydet(id, kayit =>

@@ -9,7 +9,7 @@ namespace SOLRETOR.Logo.Services
             _context = context;
         }
 
-        public CariRiskBilgileri CariRiskBilgileri => new(_context);
+        public CariRiskBilgileriService CariRiskBilgileri => new(_context);
         public CariFisService CariFis => new(_context);
 
         public FaturaService Fatura => new(_context);

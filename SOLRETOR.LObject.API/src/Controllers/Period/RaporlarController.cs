@@ -67,7 +67,7 @@ namespace SOLRETOR.LObject.API.Controllers.Period
         /// Returns a single combined object, not a list of rows, unlike the other reports.
         /// </summary>
         [HttpGet("Cariler/SatisAnaliziRaporu")]
-        public SatisAnaliziRaporuRM SatisAlaniziRaporu([Required][FromQuery] SatisAnaliziRaporuFilter filter)
+        public SatisAnaliziRaporuRM SatisAnaliziRaporu([Required][FromQuery] SatisAnaliziRaporuFilter filter)
         {
             var provider = new SatisAnaliziRaporuProvider(PeriodContext);
             provider.Filter = filter;
