@@ -11,7 +11,7 @@ class Program
     {
         var builder = WebApplication.CreateBuilder(args);
 
-        // ?? çal??t??? dizini content root klas?r?ne ta??
+        // çalıştığı dizini content root klasörüne taşı
         Directory.SetCurrentDirectory(builder.Environment.ContentRootPath);
 
         builder.WebHost.ConfigureKestrel(serverOptions =>

@@ -138,7 +138,7 @@ CREATE TABLE LG_001_01_EMFLINE (
     ACCFICHEREF int NOT NULL
 );
 
--- Issue D: customers, their shipping addresses, extra fields and period risk records.
+-- Customers, their shipping addresses, extra fields and period risk records.
 
 ALTER TABLE LG_001_CLCARD
     ADD COLUMN CAPIBLOCK_CREATEDBY smallint NOT NULL DEFAULT 0,
@@ -177,7 +177,7 @@ CREATE TABLE LG_001_01_CLRNUMS (
     ACCRISKTOTAL float NOT NULL DEFAULT 0,
     ORDRISKTOTAL float NOT NULL DEFAULT 0
 );
--- Period documents (issue F): customer slips, invoices, cash lines, orders and demand slips.
+-- Period documents: customer slips, invoices, cash lines, orders and demand slips.
 
 -- Customer slips; their lines are CLFLINE rows with MODULENR 5 and SOURCEFREF the slip.
 CREATE TABLE LG_001_01_CLFICHE (
@@ -212,7 +212,7 @@ ALTER TABLE LG_001_01_ORFLINE ADD COLUMN SHIPPEDAMOUNT float NOT NULL DEFAULT 0;
 ALTER TABLE LG_001_01_ORFLINE ADD COLUMN CANCELLED smallint NOT NULL DEFAULT 0;
 
 ALTER TABLE LG_001_01_DEMANDFICHE ADD COLUMN STATUS smallint NOT NULL DEFAULT 0;
--- Issue E: materials.
+-- Materials.
 ALTER TABLE LG_001_ITEMS ADD COLUMN SPECODE varchar(11);
 ALTER TABLE LG_001_ITEMS ADD COLUMN STGRPCODE varchar(26);
 

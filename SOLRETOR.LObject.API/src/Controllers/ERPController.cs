@@ -42,8 +42,7 @@ public class ERPController(ILogger<ERPController> logger) : ControllerBase, IDis
     {
         lock (_lockObject)
         {
-            var response = Rewrite(firmaNo, donemNo, DataObjectType.doMaterialSlip, logicalref);
-            return response;
+            return Rewrite(firmaNo, donemNo, DataObjectType.doMaterialSlip, logicalref);
         }
     }
 
@@ -52,8 +51,7 @@ public class ERPController(ILogger<ERPController> logger) : ControllerBase, IDis
     {
         lock (_lockObject)
         {
-            var response = Rewrite(firmaNo, donemNo, DataObjectType.doPurchDispatch, logicalref);
-            return response;
+            return Rewrite(firmaNo, donemNo, DataObjectType.doPurchDispatch, logicalref);
         }
     }
 
@@ -62,8 +60,7 @@ public class ERPController(ILogger<ERPController> logger) : ControllerBase, IDis
     {
         lock (_lockObject)
         {
-            var response = Rewrite(firmaNo, donemNo, DataObjectType.doSalesDispatch, logicalref);
-            return response;
+            return Rewrite(firmaNo, donemNo, DataObjectType.doSalesDispatch, logicalref);
         }
     }
 
@@ -72,8 +69,7 @@ public class ERPController(ILogger<ERPController> logger) : ControllerBase, IDis
     {
         lock (_lockObject)
         {
-            var response = Rewrite(firmaNo, donemNo, DataObjectType.doGLVoucher, logicalref);
-            return response;
+            return Rewrite(firmaNo, donemNo, DataObjectType.doGLVoucher, logicalref);
         }
     }
 
@@ -82,8 +78,7 @@ public class ERPController(ILogger<ERPController> logger) : ControllerBase, IDis
     {
         lock (_lockObject)
         {
-            var response = Rewrite(firmaNo, donemNo, DataObjectType.doPurchOrderSlip, logicalref);
-            return response;
+            return Rewrite(firmaNo, donemNo, DataObjectType.doPurchOrderSlip, logicalref);
         }
     }
 
@@ -92,8 +87,7 @@ public class ERPController(ILogger<ERPController> logger) : ControllerBase, IDis
     {
         lock (_lockObject)
         {
-            var response = Rewrite(firmaNo, donemNo, DataObjectType.doSalesOrderSlip, logicalref);
-            return response;
+            return Rewrite(firmaNo, donemNo, DataObjectType.doSalesOrderSlip, logicalref);
         }
     }
 
@@ -102,8 +96,7 @@ public class ERPController(ILogger<ERPController> logger) : ControllerBase, IDis
     {
         lock (_lockObject)
         {
-            var response = Rewrite(firmaNo, donemNo, DataObjectType.doDemandSlip, logicalref);
-            return response;
+            return Rewrite(firmaNo, donemNo, DataObjectType.doDemandSlip, logicalref);
         }
     }
 
